@@ -633,14 +633,14 @@ namespace SOLLAVO
         {
             if (m_gpsProjection == null)
             {
-                m_gpsProjection = (GpsProjection)Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid(((string)A.c70fc0dafe510d05d670ec1ec5f20e7bd.c68315257dd015e72e833242b15296989((int)18098)))));
+                m_gpsProjection = new GpsProjection();
                 m_gpsProjection.RegistrationCode = (string)A.c70fc0dafe510d05d670ec1ec5f20e7bd.c68315257dd015e72e833242b15296989((int)18171);
 
             }
 
             if (m_gpsGEGridParameters == null)
             {
-                m_gpsGEGridParameters = (GpsGridParameters)Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid(((string)A.c70fc0dafe510d05d670ec1ec5f20e7bd.c68315257dd015e72e833242b15296989((int)12554)))));
+                m_gpsGEGridParameters = new GpsGridParameters();
                 m_gpsGEGridParameters.LoadFromId(4326);
                 m_gpsGEGridParameters.Id = 4326;
                 m_objGpsGEGrid = m_gpsGEGridParameters;
@@ -650,11 +650,11 @@ namespace SOLLAVO
             // The projected grid is created without loading any id. CE_SetGeoRefParams or
             // CE_DefineUTM loads one, and CheckUTMGPS refuses an Id of 0.
             if (m_gpsGridParameters == null)
-                m_gpsGridParameters = (GpsGridParameters)Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid(((string)A.c70fc0dafe510d05d670ec1ec5f20e7bd.c68315257dd015e72e833242b15296989((int)12554)))));
+                m_gpsGridParameters = new GpsGridParameters();
 
             if (m_gpsGEZoneGridParameters == null)
             {
-                m_gpsGEZoneGridParameters = (GpsGridParameters)Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid(((string)A.c70fc0dafe510d05d670ec1ec5f20e7bd.c68315257dd015e72e833242b15296989((int)12554)))));
+                m_gpsGEZoneGridParameters = new GpsGridParameters();
                 m_objGpsGEZoneGrid = m_gpsGEZoneGridParameters;
             }
         }
@@ -995,8 +995,8 @@ namespace SOLLAVO
             if (this.m_gpsGridParameters != null)
             {
                 Units eUnits = this.m_gpsGridParameters.Units;
-                GpsConstants iGpsUnit = (GpsConstants)Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid(((string)A.c70fc0dafe510d05d670ec1ec5f20e7bd.c68315257dd015e72e833242b15296989((int)18579)))));
-                GpsUtilities GPSUtil = (GpsUtilities)Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid(((string)A.c70fc0dafe510d05d670ec1ec5f20e7bd.c68315257dd015e72e833242b15296989((int)18652)))));
+                GpsConstants iGpsUnit = new GpsConstants();
+                GpsUtilities GPSUtil = new GpsUtilities();
                 dFact = GPSUtil.ConvertUnits(eUnits, iGpsUnit.GPS_PROJECTION_UNITS_M, dFact);
             }
             return dFact;

@@ -1,5 +1,4 @@
 #pragma warning disable 435
-using GMap.NET;
 using ICSharpCode.SharpZipLib.Zip;
 using System;
 using System.Diagnostics;

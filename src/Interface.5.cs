@@ -14,10 +14,8 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Web.Services.Protocols;
 using System.Web.Services;
-using SOLLAVO.CEDownloadService;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
-using Interface.GetThumbnail;
 using System.Data;
 
 namespace SOLLAVO

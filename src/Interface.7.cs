@@ -9,7 +9,6 @@ using System.Net.Http;
 using System.Windows.Forms;
 using System.Drawing.Printing;
 using ICSharpCode.SharpZipLib.Zip;
-using EnhancedQRCodeExporter;
 using System.Drawing.Imaging;
 using Microsoft.Win32;
 using System.Runtime.Serialization.Json;
@@ -160,6 +159,18 @@ namespace SOLLAVO
 			DemoLicense = -49,
 			LicenseUpgradeRequired = -50,
 			DemoNotRegistered = -51,
+			LicFileInvalid = -52,
+			BetaTestingExpired = -53,
+			AccessKeyNotActive = -54,
+			AccessKeyExpired = -55,
+			ComputerIdNotExist = -56,
+			ComputerIdNotFound = -57,
+			AccessKeyInvalid = -58,
+			NoLicenseLeft = -59,
+			FloatingLicenseNeedUpgrade = -60,
+			UnsupportedMachine = -61,
+			LicenseFeaturesNoAccess = -62,
+			UnknownError = -63,
 		}
 
 		/// <summary>

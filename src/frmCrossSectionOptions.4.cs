@@ -1,12 +1,12 @@
 /*
- * Handles the options form's Cancel button, offset-annotation checkbox and Enter key, with no
- * validation here. Enter in an input moves focus to the next one along a fixed chain. The built
- * script text is read back through LispString.
+ * Handles the options form's Cancel and Help buttons, offset-annotation checkbox, units choice and
+ * Enter key, with no validation here. Enter in an input moves focus to the next one along a fixed
+ * chain. The units choice relabels the distance and text size units with the message ids of
+ * frmProfile, and TranslateForm sets the captions shared with it. The built script text is read
+ * back through LispString.
  */
 using System;
 using System.Windows.Forms;
-using DataManager;
-using Ini;
 
 namespace SOLLAVO
 {
@@ -77,6 +77,74 @@ namespace SOLLAVO
     private void ntxbDistBetweenOffsetText_EnterKeyPressed(object sender, EventArgs e)
     {
       this.ntxbOffsetTextSize.Focus();
+    }
+    private void ntxbGridPaddingLeft_EnterKeyPressed(object sender, EventArgs e)
+    {
+      // Padding entry runs left, right, top, bottom, as in frmProfile.
+      this.ntxbGridPaddingRight.Focus();
+    }
+    private void ntxbGridPaddingRight_EnterKeyPressed(object sender, EventArgs e)
+    {
+      this.ntxbGridPaddingTop.Focus();
+    }
+    private void ntxbGridPaddingTop_EnterKeyPressed(object sender, EventArgs e)
+    {
+      this.ntxbGridPaddingBottom.Focus();
+    }
+
+    private void rbtnSectionUnitsFeet_CheckedChanged(object sender, EventArgs e)
+    {
+      bool feet = rbtnSectionUnitsFeet.Checked;
+      string dist = feet ? Functions.GetTranslatedMessage(94, "Feet") : Functions.GetTranslatedMessage(355, "Meters");
+      string size = feet ? Functions.GetTranslatedMessage(42, "Feet") : Functions.GetTranslatedMessage(347, "Meters");
+      lblSectionHScale.Text = lblSectionVScale.Text = lblPlanViewScaleEquals.Text = feet ? Functions.GetTranslatedMessage(95) : Functions.GetTranslatedMessage(354);
+      ntxbInitialStation.UnitsFeet = feet;
+      lblSectionHScaleUnit.Text = lblSectionVScaleUnit.Text = lblPlanViewScaleUnits.Text = dist;
+      lblStationDistBetweenTextUnits.Text = lblElevationDistBetweenTextUnits.Text = lblDistBetweenOffsetTextUnit.Text = dist;
+      lblGridHLinesSpacingUnit.Text = lblGridVLinesSpacingUnit.Text = dist;
+      lblGridPaddingLeftUnit.Text = lblGridPaddingRightUnit.Text = lblGridPaddingTopUnit.Text = lblGridPaddingBottomUnit.Text = dist;
+      lblOffsetDistLeftUnit.Text = lblOffsetDistRightUnit.Text = lblStaLineOffsetDistLefttUnit.Text = lblStaLineOffsetDistRightUnit.Text = dist;
+      lblGapBetweenColsUnits.Text = lblGapBetweenRowsUnit.Text = dist;
+      lblStationTextSizeUnits.Text = lblElevationTextSizeUnits.Text = lblStaLineTextSizeUnit.Text = size;
+      lblSectionScaleTxSizeUnits.Text = lblElevOffAnnotTxSizeUnits.Text = size;
+    }
+
+    /// <summary>
+    /// Sets the captions this form shares with frmProfile. With no message document loaded the
+    /// captions keep their design-time text.
+    /// </summary>
+    private void TranslateForm()
+    {
+      if (Interface._messageDoc == null)
+        return;
+      btnAccept.Text = Functions.GetTranslatedMessage(5);
+      btnCancel.Text = Functions.GetTranslatedMessage(6);
+      btnHelp.Text = Functions.GetTranslatedMessage(8);
+      chkbDrawGrid.Text = Functions.GetTranslatedMessage(258);
+      chkbStackedElevOffAnnotations.Text = Functions.GetTranslatedMessage(36);
+      rbtnSectionUnitsFeet.Text = Functions.GetTranslatedMessage(99);
+      rbtnSectionUnitsMeters.Text = Functions.GetTranslatedMessage(100);
+      rbtnElevationTextHorz.Text = rbtnOffsetTextHorz.Text = Functions.GetTranslatedMessage(97);
+      rbtnElevationTextVert.Text = rbtnOffsetTextVert.Text = Functions.GetTranslatedMessage(98);
+      rbtnStaTxAlignLeft.Text = Functions.GetTranslatedMessage(102);
+      rbtnStaTxAlignCenter.Text = Functions.GetTranslatedMessage(101);
+      rbtnStaTxAlignRight.Text = Functions.GetTranslatedMessage(103);
+      rbtnSectionUnitsFeet_CheckedChanged(this, EventArgs.Empty);
+    }
+
+    private void btnHelp_Click(object sender, EventArgs e)
+    {
+      Help.ShowHelp(this, Functions._helpProv.HelpNamespace, HelpNavigator.TopicId, "dlgNSCrossSectionOptions.htm");
+    }
+
+    private void groupBox16_Enter(object sender, EventArgs e)
+    {
+
+    }
+
+    private void frmCrossSectionOptions_Load(object sender, EventArgs e)
+    {
+
     }
   }
 }

@@ -11,8 +11,6 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using EarthInterface;
-
 using System.Xml.XPath;
 using Microsoft.Win32;
 

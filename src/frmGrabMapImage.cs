@@ -11,7 +11,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using A = AMS.Profile;
+using AP = AMS.Profile;
 
 namespace SOLLAVO
 {
@@ -135,7 +135,7 @@ namespace SOLLAVO
             if (m_geoparams == null)
             {
                 MessageBox.Show(this, Functions.GetTranslatedMessage(699, "You need to geolocate section line polyline first ..."),
-                                Application._appTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                                Functions._appTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
 
@@ -185,7 +185,7 @@ namespace SOLLAVO
                 {
                     MessageBox.Show(Functions.GetTranslatedMessage(804, "The file is locked; this is likely due to the file being opened in another application.\n" +
                                                                          "Please either close the file or create a file with a different name."),
-                                    Application._appTitle,
+                                    Functions._appTitle,
                                     MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
                 else if (rbtnNoPath.Checked)
@@ -208,7 +208,7 @@ namespace SOLLAVO
                     {
                         if (MessageBox.Show(Functions.GetTranslatedMessage(798, "If document is not saved, relative path will be the same as full path.\n" +
                                                                                 "Do you want to use full path instead?"),
-                                            Application._appTitle,
+                                            Functions._appTitle,
                                             MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) == DialogResult.Cancel)
                         {
                             return;
@@ -227,7 +227,7 @@ namespace SOLLAVO
                         if (!dwgDirTemp.Equals(System.IO.Path.GetFileName(fileName), StringComparison.OrdinalIgnoreCase) && !((dwgDirTemp.Substring(0, 2)).Equals(@"..\")))
                         {
                             MessageBox.Show(Functions.GetTranslatedMessage(799, "Relative path not valid. Please either save document (if it is not saved) or select a child folder of the drawing as location of output file or select a different path type."),
-                                            Application._appTitle,
+                                            Functions._appTitle,
                                             MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         }
                         else
@@ -286,7 +286,7 @@ namespace SOLLAVO
             {
                 // The profile is the shared XML file in the application folder; every value goes
                 // under the GrabMapImage section, with the key names RestoreSettings reads back.
-                A.Profile profile = new A.Xml(Functions.GetAppPath() + Functions._xmlProfileName);
+                AP.Profile profile = new AP.Xml(Functions.GetAppPath() + Functions._xmlProfileName);
                 profile.SetValue("GrabMapImage", "ColorImg", rbtnImageCaptureColor.Checked);
                 profile.SetValue("GrabMapImage", "GrayScaleImg", rbtnImageCaptureGrayScale.Checked);
                 profile.SetValue("GrabMapImage", "ClipImage", chkClipImage.Checked);
@@ -317,7 +317,7 @@ namespace SOLLAVO
         {
             try
             {
-                A.Profile profile = new A.Xml(Functions.GetAppPath() + Functions._xmlProfileName);
+                AP.Profile profile = new AP.Xml(Functions.GetAppPath() + Functions._xmlProfileName);
                 // Profile values come back as strings, hence the string casts followed by Parse
                 // calls.
                 rbtnImageCaptureColor.Checked = Boolean.Parse((string)profile.GetValue("GrabMapImage", "ColorImg"));
@@ -379,7 +379,7 @@ namespace SOLLAVO
             if (m_geoparams == null)
             {
                 MessageBox.Show(this, Functions.GetTranslatedMessage(704, "You need geolocate a polyline first ..."),
-                                Application._appTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                                Functions._appTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
 

@@ -34,27 +34,27 @@ namespace SOLLAVO
                 this.lblProfileHScale.Text = this.lblProfileVScale.Text = Functions.GetTranslatedMessage(95);
                 // Each chained assignment evaluates GetTranslatedMessage once and gives the same
                 // text to both labels.
-                this.lblProfileHScaleUnit.Text = this.lblProfileVScaleUnit.Text = Functions.GetTranslatedMessage(94);
+                this.lblProfileHScaleUnit.Text = this.lblProfileVScaleUnit.Text = Functions.GetTranslatedMessage(94, "Feet");
                 // The initial station box is the only input this handler passes the unit choice
                 // to, through its UnitsFeet property, rather than relabeling it.
                 this.ntxbInitialStation.UnitsFeet = true;
-                this.lblStationDistBetweenTextUnits.Text = this.lblElevationDistBetweenTextUnits.Text = Functions.GetTranslatedMessage(94);
-                this.lblStationTextSizeUnits.Text = this.lblElevationTextSizeUnits.Text = Functions.GetTranslatedMessage(42);
+                this.lblStationDistBetweenTextUnits.Text = this.lblElevationDistBetweenTextUnits.Text = Functions.GetTranslatedMessage(94, "Feet");
+                this.lblStationTextSizeUnits.Text = this.lblElevationTextSizeUnits.Text = Functions.GetTranslatedMessage(42, "Feet");
 
                 //Section 7.2 in profile parameters
-                this.lblGridHLinesSpacingUnit.Text  = this.lblGridVLinesSpacingUnit.Text = Functions.GetTranslatedMessage(94);
-                this.lblGridPaddingLeftUnit.Text = this.lblGridPaddingRightUnit.Text = this.lblGridPaddingTopUnit.Text = this.lblGridPaddingBottomUnit.Text = Functions.GetTranslatedMessage(94);
+                this.lblGridHLinesSpacingUnit.Text  = this.lblGridVLinesSpacingUnit.Text = Functions.GetTranslatedMessage(94, "Feet");
+                this.lblGridPaddingLeftUnit.Text = this.lblGridPaddingRightUnit.Text = this.lblGridPaddingTopUnit.Text = this.lblGridPaddingBottomUnit.Text = Functions.GetTranslatedMessage(94, "Feet");
 
                 //Section 7.3 in profile parameters
 
                 this.lblPlanViewScaleEquals.Text = Functions.GetTranslatedMessage(95);
-                this.lblPlanViewScaleUnits.Text = Functions.GetTranslatedMessage(94);
-                this.lblStaLineOffsetDistLefttUnit.Text = this.lblStaLineOffsetDistRightUnit.Text = Functions.GetTranslatedMessage(94);
-                this.lblStaLineTextSizeUnit.Text = this.lblProfileNameTxSizeUnits.Text = Functions.GetTranslatedMessage(42);
-                this.lblElevAnnotationTxSizeUnits.Text = Functions.GetTranslatedMessage(94);
+                this.lblPlanViewScaleUnits.Text = Functions.GetTranslatedMessage(94, "Feet");
+                this.lblStaLineOffsetDistLefttUnit.Text = this.lblStaLineOffsetDistRightUnit.Text = Functions.GetTranslatedMessage(94, "Feet");
+                this.lblStaLineTextSizeUnit.Text = this.lblProfileNameTxSizeUnits.Text = Functions.GetTranslatedMessage(42, "Feet");
+                this.lblElevAnnotationTxSizeUnits.Text = Functions.GetTranslatedMessage(94, "Feet");
                 // This assigns lblElevAnnotationTxSizeUnits again, so the text set on this line is
                 // the one it keeps.
-                this.lblProfileHScaleTxSizeUnits.Text = this.lblElevAnnotationTxSizeUnits.Text = Functions.GetTranslatedMessage(94);
+                this.lblProfileHScaleTxSizeUnits.Text = this.lblElevAnnotationTxSizeUnits.Text = Functions.GetTranslatedMessage(94, "Feet");
                 // Replaces whatever suffix the user typed with the stored feet suffix, so
                 // switching units discards a custom suffix.
                 txbElevAnnotationTxSuffix.Text = _suffixelevfeet;
@@ -64,26 +64,26 @@ namespace SOLLAVO
                 //Section 7.1 in profile parameters
 
                 this.lblProfileHScale.Text = this.lblProfileVScale.Text = Functions.GetTranslatedMessage(354);
-                this.lblProfileHScaleUnit.Text = this.lblProfileVScaleUnit.Text = Functions.GetTranslatedMessage(355);
+                this.lblProfileHScaleUnit.Text = this.lblProfileVScaleUnit.Text = Functions.GetTranslatedMessage(355, "Meters");
                 // The meters branch mirrors the feet branch line for line with other message
                 // numbers; a label added to one branch must also be added to the other, or it
                 // keeps the previous unit's text.
                 this.ntxbInitialStation.UnitsFeet = false;
-                this.lblStationDistBetweenTextUnits.Text = this.lblElevationDistBetweenTextUnits.Text = Functions.GetTranslatedMessage(355);
-                this.lblStationTextSizeUnits.Text = this.lblElevationTextSizeUnits.Text = Functions.GetTranslatedMessage(347);
+                this.lblStationDistBetweenTextUnits.Text = this.lblElevationDistBetweenTextUnits.Text = Functions.GetTranslatedMessage(355, "Meters");
+                this.lblStationTextSizeUnits.Text = this.lblElevationTextSizeUnits.Text = Functions.GetTranslatedMessage(347, "Meters");
 
                 //Section 7.2 in profile parameters
-                this.lblGridHLinesSpacingUnit.Text = this.lblGridVLinesSpacingUnit.Text =  Functions.GetTranslatedMessage(355);
-                this.lblGridPaddingLeftUnit.Text = this.lblGridPaddingRightUnit.Text = this.lblGridPaddingTopUnit.Text = this.lblGridPaddingBottomUnit.Text = Functions.GetTranslatedMessage(355);
+                this.lblGridHLinesSpacingUnit.Text = this.lblGridVLinesSpacingUnit.Text =  Functions.GetTranslatedMessage(355, "Meters");
+                this.lblGridPaddingLeftUnit.Text = this.lblGridPaddingRightUnit.Text = this.lblGridPaddingTopUnit.Text = this.lblGridPaddingBottomUnit.Text = Functions.GetTranslatedMessage(355, "Meters");
 
                 //Section 7.3 in profile parameters
 
                 this.lblPlanViewScaleEquals.Text = Functions.GetTranslatedMessage(354);
-                this.lblPlanViewScaleUnits.Text = Functions.GetTranslatedMessage(355);
-                this.lblStaLineOffsetDistLefttUnit.Text = this.lblStaLineOffsetDistRightUnit.Text = Functions.GetTranslatedMessage(355);
-                this.lblStaLineTextSizeUnit.Text = this.lblProfileNameTxSizeUnits.Text = Functions.GetTranslatedMessage(347);
-                this.lblElevAnnotationTxSizeUnits.Text = Functions.GetTranslatedMessage(347);
-                this.lblProfileHScaleTxSizeUnits.Text = this.lblElevAnnotationTxSizeUnits.Text = Functions.GetTranslatedMessage(347);
+                this.lblPlanViewScaleUnits.Text = Functions.GetTranslatedMessage(355, "Meters");
+                this.lblStaLineOffsetDistLefttUnit.Text = this.lblStaLineOffsetDistRightUnit.Text = Functions.GetTranslatedMessage(355, "Meters");
+                this.lblStaLineTextSizeUnit.Text = this.lblProfileNameTxSizeUnits.Text = Functions.GetTranslatedMessage(347, "Meters");
+                this.lblElevAnnotationTxSizeUnits.Text = Functions.GetTranslatedMessage(347, "Meters");
+                this.lblProfileHScaleTxSizeUnits.Text = this.lblElevAnnotationTxSizeUnits.Text = Functions.GetTranslatedMessage(347, "Meters");
                 // Sets the stored meters suffix, again overwriting any typed suffix.
                 txbElevAnnotationTxSuffix.Text = _suffixelevm;
 

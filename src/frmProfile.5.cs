@@ -7,9 +7,7 @@
  * the method, so callers never see them.
  */
 using System.Windows.Forms;
-using DevComponents.DotNetBar.Controls;
 using AMS.Profile;
-using DevComponents.DotNetBar;
 
 namespace SOLLAVO
 {

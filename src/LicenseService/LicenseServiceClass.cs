@@ -99,6 +99,18 @@ namespace SOLLAVO.LicenseService
 
         // Account, order and subscription
 
+        [SoapDocumentMethod(Ns + "ValidateUser", RequestNamespace = Ns, ResponseNamespace = Ns, Use = SoapBindingUse.Literal, ParameterStyle = SoapParameterStyle.Wrapped)]
+        public string ValidateUser(string email, string password)
+        {
+            return (string)Invoke("ValidateUser", new object[] { email, password })[0];
+        }
+
+        [SoapDocumentMethod(Ns + "GetLicenseFromProfile", RequestNamespace = Ns, ResponseNamespace = Ns, Use = SoapBindingUse.Literal, ParameterStyle = SoapParameterStyle.Wrapped)]
+        public string GetLicenseFromProfile(string userId)
+        {
+            return (string)Invoke("GetLicenseFromProfile", new object[] { userId })[0];
+        }
+
         [SoapDocumentMethod(Ns + "GetUserEmail", RequestNamespace = Ns, ResponseNamespace = Ns, Use = SoapBindingUse.Literal, ParameterStyle = SoapParameterStyle.Wrapped)]
         public string GetUserEmail(string accessKey)
         {

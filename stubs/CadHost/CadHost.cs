@@ -56,21 +56,19 @@ namespace CadHost
                 Match set = Regex.Match(line, @"^(\w+)\s*=\s*(.+)$");
                 if (set.Success)
                 {
-                    PropertyInfo p = target.GetType().GetProperty(set.Groups[1].Value);
+                    PropertyInfo p = Members(target).OfType<PropertyInfo>().First(x => x.Name == set.Groups[1].Value);
                     p.SetValue(target, Convert(Parse(set.Groups[2].Value).Single(), p.PropertyType));
                     return "ok";
                 }
                 int sp = line.IndexOf(' ');
                 string name = sp < 0 ? line : line.Substring(0, sp);
                 List<object> values = sp < 0 ? new List<object>() : Parse(line.Substring(sp + 1));
-                MethodInfo m = target.GetType().GetMethods().FirstOrDefault(x => x.Name == name && x.GetParameters().Length >= values.Count);
+                MemberInfo found = Members(target).FirstOrDefault(x => x.Name == name && (!(x is MethodInfo mi) || mi.GetParameters().Length >= values.Count));
+                if (found is PropertyInfo prop)
+                    return Format(prop.GetValue(target));
+                MethodInfo m = found as MethodInfo;
                 if (m == null)
-                {
-                    PropertyInfo p = target.GetType().GetProperty(name);
-                    if (p == null)
-                        return "no member " + name;
-                    return Format(p.GetValue(target));
-                }
+                    return "no member " + name;
                 ParameterInfo[] ps = m.GetParameters();
                 object[] call = new object[ps.Length];
                 for (int i = 0; i < ps.Length; i++)
@@ -87,6 +85,13 @@ namespace CadHost
                     ex = ex.InnerException;
                 return ex.GetType().Name + ": " + ex.Message;
             }
+        }
+
+        // The contract's members first, as the CAD program reaches them through COM, then the class's own.
+        static IEnumerable<MemberInfo> Members(object target)
+        {
+            Type t = target.GetType();
+            return t.GetInterfaces().SelectMany(i => i.GetMembers()).Concat(t.GetMembers());
         }
 
         static object Convert(object value, Type t)
