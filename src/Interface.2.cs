@@ -821,7 +821,7 @@ namespace SOLLAVO
         }
 
         /// <summary>
-        /// When Functions.IsWGS84 accepts the viewer grid's Id, the window is rebuilt to span 3
+        /// When Functions.IsWGS84 accepts the drawing grid's Id, the window is rebuilt to span 3
         /// degrees either side of the projected grid's origin longitude, 6 degrees in all, at the
         /// latitudes of the given corners. Otherwise the corners are returned unchanged. The result
         /// is { minX, minY, maxX, maxY } in drawing coordinates.
@@ -835,7 +835,7 @@ namespace SOLLAVO
             double newMaxY = 0;
 
             //Special case where WGS84, minimum window is 6 degrees lng.
-            if (Functions.IsWGS84(this.m_gpsGEGridParameters.Id) == true)
+            if (Functions.IsWGS84(this.m_gpsGridParameters.Id) == true)
             {
                 double MinLat = 0;
                 double MinLng = 0;

@@ -143,7 +143,10 @@ namespace GpsToolkit
                 m_to = dst;
             }
             bool geoIn = src is GeographicCoordinateSystem;
-            (double x, double y) = m_transform.Transform(geoIn ? Longitude : Easting, geoIn ? Latitude : Northing);
+            double x = geoIn ? Longitude : Easting, y = geoIn ? Latitude : Northing;
+            // The ref overload: the tuple one does not bind where the test host loads its own
+            // System.ValueTuple.
+            m_transform.Transform(ref x, ref y);
             if (dst is GeographicCoordinateSystem)
             {
                 Longitude = x;
