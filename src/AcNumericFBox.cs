@@ -25,7 +25,11 @@ namespace SOLLAVO
         /// Casting to int truncates toward zero, so a stored 2.9 reads back as 2.
         /// </summary>
         public int IntValue { get { return (int)_decimalValue; } set { if ((!AllowNegative && value < 0) || (!AllowZero && value == 0)) return; _decimalValue = (decimal)value; this.Text = value.ToString(_numberFormat, Interface._cInfoEnUS); } }
-        public string NumberFormat { get { return _numberFormat; } set { _numberFormat = value; } }
+        /// <summary>
+        /// Ignored once DecimalPlaces is positive: the designers set an integer format after the
+        /// places, which would turn a text size of 0.5 into 1 on the next validation.
+        /// </summary>
+        public string NumberFormat { get { return _numberFormat; } set { if (_decimalPlaces <= 0) _numberFormat = value; } }
         public decimal DecimalValue { get { return _decimalValue; } 
             set
             {

@@ -314,6 +314,9 @@ namespace SOLLAVO {
             if(!_dictStyles.ContainsKey(id)) {
                 _dictStyles.Add(id, style);
             }
+            if(xr.IsEmptyElement) {
+                return;
+            }
 
             // Steps off the start tag so the end-tag test below cannot stop on the opening
             // element.
@@ -410,7 +413,7 @@ namespace SOLLAVO {
         /// branches build anything from.
         /// </summary>
         void ReadKmlStyleMap(XmlTextReader xr) {
-            if(!xr.HasAttributes) {
+            if(!xr.HasAttributes || xr.IsEmptyElement) {
                 return;
             }
             Google.KML.geStyleMap styleMap = null;
@@ -457,8 +460,8 @@ namespace SOLLAVO {
                 } // end pair
                 xr.Read();
             } // end style map
-            // On a duplicate id, the map read first is kept.
-            if(!_dictStyleMap.ContainsKey(id)) {
+            // On a duplicate id, the map read first is kept; a map without pairs is not kept.
+            if(styleMap != null && !_dictStyleMap.ContainsKey(id)) {
                 _dictStyleMap.Add(id, styleMap);
             }
         }
@@ -615,7 +618,7 @@ namespace SOLLAVO {
                                                     ok = true;
                                                 }
                                             } else
-                                                if(readPoly && xr.Name == "Track") {
+                                                if(readPoly && (xr.Name == "Track" || xr.Name == "gx:Track")) {
                                                     // Reading jumps to the first gx:coord descendant.
                                                     // With namespaces off, the prefixed name is compared
                                                     // as literal text.
@@ -737,15 +740,15 @@ namespace SOLLAVO {
         }
 
         /// <summary>
-        /// Parses KML coordinate text of lon,lat,alt triples separated by spaces. Splitting on both
-        /// commas and spaces gives a flat list in which every third item starts a triple. A count
+        /// Parses KML coordinate text of lon,lat,alt triples separated by white space. Splitting on
+        /// commas and white space gives a flat list in which every third item starts a triple. A count
         /// that is not a positive multiple of three rejects the whole text with an empty list.
         /// Altitudes in the text are ignored and set to 0. Example: '10.5,-20.25,0 11,-21,0' splits
         /// into six items and gives two coordinates with longitudes 10.5 and 11.
         /// </summary>
         List<Google.KML.geCoordinates> GetGECoordinates(string coordinates) {
             List<Google.KML.geCoordinates> lstty = new List<Google.KML.geCoordinates>();
-            string[] scoord = coordinates.Trim().Split(new char[2] { ',', ' ' });
+            string[] scoord = coordinates.Trim().Split(new char[] { ',', ' ', '\n', '\r', '\t' }, StringSplitOptions.RemoveEmptyEntries);
             if(scoord.Length < 3 || (scoord.Length % 3 != 0)) {
                 return lstty;
             }
@@ -791,8 +794,8 @@ namespace SOLLAVO {
                 do {
                 } while(string.IsNullOrEmpty(xr.Name) && xr.Read());
             }
-            // Moves past the node that ended the run of gx:coord elements.
-            xr.Read();
+            // Stays on the node that ended the run of gx:coord elements (the track's end tag), which
+            // the caller's loop reads past.
             return lstty;
         }
 
@@ -803,7 +806,7 @@ namespace SOLLAVO {
         /// </summary>
         Google.KML.geCoordinates GetGECoordinate(string coordinate) {
             Google.KML.geCoordinates ty = null;
-            string[] scoord = coordinate.Trim().Split(new char[2] { ',', ' ' });
+            string[] scoord = coordinate.Trim().Split(new char[] { ',', ' ', '\n', '\r', '\t' }, StringSplitOptions.RemoveEmptyEntries);
             if(scoord.Length < 3 || (scoord.Length % 3 != 0)) {
                 return ty;
             }
@@ -1042,17 +1045,9 @@ namespace SOLLAVO {
                         }
                         return GEResult.Canceled;
                     }
-                    double x1 = 0.0;
-                    double y1 = 0.0;
-                    double x2 = 0.0;
-                    double y2 = 0.0;
-
-                    // The box corners are projected to UTM, so width and height are the box size
-                    // in metres, used to frame the view.
-                    _appGE.WGS84toUTM(longitudemin, latitudemin, ref x1, ref y1, true);
-                    _appGE.WGS84toUTM(longitudemax, latitudemax, ref x2, ref y2, true);
-                    double width = x2 - x1;
-                    double height = y2 - y1;
+                    // The box size in degrees, as CE_SetView takes it, frames the view.
+                    double width = longitudemax - longitudemin;
+                    double height = latitudemax - latitudemin;
 
                     // Runs before the string is built, where GetLspUTMCoord queries each ground
                     // altitude.
@@ -1305,7 +1300,7 @@ namespace SOLLAVO {
                 }
             }
             //linestring
-            if(_readOpenPoly && lstGELineString != null && lstGELineString.Count > 0) {
+            if(_readOpenPoly && _calcPolyElevations && lstGELineString != null && lstGELineString.Count > 0) {
                 foreach(Google.KML.gePlacemark pmk in lstGELineString) {
                     foreach(Google.KML.geCoordinates coord in (pmk.Geometry as Google.KML.geLineString).Coordinates) {
                         lstLon_Lat.Add(coord.Longitude.Value);
@@ -1314,7 +1309,7 @@ namespace SOLLAVO {
                 }
             }
             //placemark
-            if(_readPoint && lstGEPoint != null && lstGEPoint.Count > 0) {
+            if(_readPoint && _calcPMElevations && lstGEPoint != null && lstGEPoint.Count > 0) {
                 Google.KML.gePoint gePt;
                 foreach(Google.KML.gePlacemark pmk in lstGEPoint) {
                     gePt = pmk.Geometry as Google.KML.gePoint;
@@ -1356,7 +1351,7 @@ namespace SOLLAVO {
                     }
                 }
                 //linestring
-                if(_readOpenPoly && lstGELineString != null && lstGELineString.Count > 0) {
+                if(_readOpenPoly && _calcPolyElevations && lstGELineString != null && lstGELineString.Count > 0) {
                     foreach(Google.KML.gePlacemark pmk in lstGELineString) {
                         foreach(Google.KML.geCoordinates coord in (pmk.Geometry as Google.KML.geLineString).Coordinates) {
                             coord.Altitude = (float)terrainPoints[j].h;
@@ -1365,7 +1360,7 @@ namespace SOLLAVO {
                     }
                 }
                 //placemark
-                if(_readPoint && lstGEPoint != null && lstGEPoint.Count > 0) {
+                if(_readPoint && _calcPMElevations && lstGEPoint != null && lstGEPoint.Count > 0) {
                     Google.KML.gePoint gePt;
                     foreach(Google.KML.gePlacemark pmk in lstGEPoint) {
                         gePt = pmk.Geometry as Google.KML.gePoint;
@@ -1389,7 +1384,7 @@ namespace SOLLAVO {
                     }
                 }
                 //linestring
-                if(_readOpenPoly && lstGELineString != null && lstGELineString.Count > 0) {
+                if(_readOpenPoly && _calcPolyElevations && lstGELineString != null && lstGELineString.Count > 0) {
                     foreach(Google.KML.gePlacemark pmk in lstGELineString) {
                         foreach(Google.KML.geCoordinates coord in (pmk.Geometry as Google.KML.geLineString).Coordinates) {
                             coord.Altitude = (float)elevs[j];
@@ -1398,7 +1393,7 @@ namespace SOLLAVO {
                     }
                 }
                 //placemark
-                if(_readPoint && lstGEPoint != null && lstGEPoint.Count > 0) {
+                if(_readPoint && _calcPMElevations && lstGEPoint != null && lstGEPoint.Count > 0) {
                     Google.KML.gePoint gePt;
                     foreach(Google.KML.gePlacemark pmk in lstGEPoint) {
                         gePt = pmk.Geometry as Google.KML.gePoint;

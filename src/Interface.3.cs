@@ -166,6 +166,7 @@ namespace SOLLAVO
 		{
 			_docGE = new geDocument();
 			_docGE.Name = docName;
+			_folderGE = null;
 		}
 
         public void CE_AddNewKmlGEStyle(string styleName, int linR, int linG, int linB, int linA, double widthPixels)
@@ -275,7 +276,7 @@ namespace SOLLAVO
 			RegistryKey registryKey = Registry.CurrentUser.OpenSubKey("SOFTWARE\\Google\\Google Earth Pro");
 			if (registryKey != null)
 			{
-				result = (string)registryKey.GetValue("InstallLocation") + "client\\GoogleEarth.exe";
+				result = (string)registryKey.GetValue("InstallLocation") + "myplaces.kml";
 			}
 			else
 			{

@@ -214,7 +214,7 @@ namespace SOLLAVO
         [ComVisible(true)]
         public void CE_SetSelectGridDatumFrm()
         {
-            m_frmSelectGridDatum = new frmSelectGridDatum();
+            m_frmSelectGridDatum = new frmSelectGridDatum(this);
         }
 
         /// <summary>

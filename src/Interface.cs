@@ -139,6 +139,9 @@ namespace SOLLAVO
                 frm.ShowDialog(owner);
                 owner.Close();
             }
+            // Under Mono a dialog left undisposed is finalized with the message boxes it owned, and
+            // the layout that this runs on the finalizer thread ends the process.
+            frm.Dispose();
         }
 
         /// <summary>
@@ -163,7 +166,7 @@ namespace SOLLAVO
                 frm.ShowDialog(owner);
                 owner.Close();
             }
-            
+            frm.Dispose();
         }
               
         [ComVisible(true)]

@@ -145,8 +145,6 @@ namespace SOLLAVO
         protected override void OnValidated(System.EventArgs e)
         {
             this.FormatVal();
-            // FormatVal also set the flag through OnTextChanged, so it is cleared again here.
-            this._enterValidatingEvent = false;
             this._enterClickEvent = true;
             base.OnValidated(e);
         }
@@ -182,6 +180,8 @@ namespace SOLLAVO
             main = System.Math.Round(_val, this._decimalPlaces) / mod;
             subintegers = _val - ((int)main * mod);
             this.Text = ((int)main).ToString(Interface._cInfoEnUS) + "+" + subintegers.ToString(format, Interface._cInfoEnUS);
+            // The station text is no typed input: without this Mono validates it on closing.
+            _enterValidatingEvent = false;
         }
 
         protected override void OnClick(System.EventArgs e)

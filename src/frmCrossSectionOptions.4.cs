@@ -30,12 +30,12 @@ namespace SOLLAVO
 
     private void chkbAnnotateElevations_CheckedChanged(object sender, EventArgs e)
     {
-
+      grpElevationAnnotations.Enabled = chkbAnnotateGridElevations.Checked;
     }
 
     private void chkbDrawGrid_CheckedChanged(object sender, EventArgs e)
     {
-
+      grpGrid.Enabled = chkbDrawGrid.Checked;
     }
 
     private void ntxbVertLinesSpacing_EnterKeyPressed(object sender, EventArgs e)
@@ -106,7 +106,7 @@ namespace SOLLAVO
       lblOffsetDistLeftUnit.Text = lblOffsetDistRightUnit.Text = lblStaLineOffsetDistLefttUnit.Text = lblStaLineOffsetDistRightUnit.Text = dist;
       lblGapBetweenColsUnits.Text = lblGapBetweenRowsUnit.Text = dist;
       lblStationTextSizeUnits.Text = lblElevationTextSizeUnits.Text = lblStaLineTextSizeUnit.Text = size;
-      lblSectionScaleTxSizeUnits.Text = lblElevOffAnnotTxSizeUnits.Text = size;
+      lblSectionScaleTxSizeUnits.Text = lblElevOffAnnotTxSizeUnits.Text = lblOffsetTextSize.Text = size;
     }
 
     /// <summary>

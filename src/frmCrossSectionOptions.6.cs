@@ -44,13 +44,14 @@ namespace SOLLAVO
             // scale pair and colour group.
             const string separatorText = " hScaleEquals ";
             const string openSetqText = "(setq vScale ";
-            // Every checkbox and two-way radio test below picks one of these two fragments:
-            // trueText when Checked is true, otherwise falseText.
+            // The units choice picks one of these two fragments: trueText when Feet is checked,
+            // otherwise falseText. Every other checkbox and two-way radio is its own LispFlag.
             const string trueText = "(setq unit \"Feet\") ";
             const string falseText = "(setq unit \"Meters\") ";
             const string openQuoteText = "(setq sectionLayer \"";
             const string closeQuoteText = "\") ";
             // Used only for the station text alignment choice further down.
+            const string alignLeftText = "(setq staLineTxAlign \"Left\") ";
             const string alignCenterText = "(setq staLineTxAlign \"Center\") ";
             const string alignRightText = "(setq staLineTxAlign \"Right\") ";
             
@@ -148,7 +149,7 @@ namespace SOLLAVO
             _lispString = _lispString + openQuoteText + cboSectionLayer.Text + closeQuoteText;
             // Standalone numbers get separatorText in front and no closing text after them.
             _lispString = _lispString + separatorText + ntxbNSectionsPerCol.IntValue.ToString();
-            _lispString += chkUpdateExistingSections.Checked == true ? trueText : falseText;
+            _lispString += LispFlag("overwriteSections", chkUpdateExistingSections.Checked);
             _lispString = _lispString + separatorText + ntxbInitialStation.DoubleVal.ToString();
             // Numbers passed Interface._cInfoEnUS are formatted through that provider. The others
             // use the parameterless ToString.
@@ -163,8 +164,8 @@ namespace SOLLAVO
             _lispString = _lispString + openQuoteText + cboStationTextStyle.Text + closeQuoteText;
             _lispString = _lispString + separatorText + ntxbOffsetDistLeft.DoubleValue.ToString(Interface._cInfoEnUS);
             _lispString = _lispString + separatorText + ntxbOffsetDistRight.DoubleValue.ToString(Interface._cInfoEnUS);
-            _lispString += chkbAnnotateOffsetDist.Checked == true ? trueText : falseText;
-            _lispString += rbtnOffsetTextHorz.Checked == true ? trueText : falseText;
+            _lispString += LispFlag("annotateOffsets", chkbAnnotateOffsetDist.Checked);
+            _lispString += LispFlag("offsetTextHorz", rbtnOffsetTextHorz.Checked);
             // Writes the same interval that the first check validated against the vertical
             // spacing.
             _lispString = _lispString + separatorText + ntxbDistBetweenOffsetText.IntValue.ToString();
@@ -173,8 +174,8 @@ namespace SOLLAVO
             _lispString = _lispString + openSetqText + cboOffsetTextColor.ColorIndex.ToString() + separatorText + cboOffsetTextColor.AcColor.R.ToString() + separatorText + cboOffsetTextColor.AcColor.G.ToString() + separatorText + cboOffsetTextColor.AcColor.B.ToString() + closeText;
             _lispString = _lispString + openQuoteText + cboOffsetTextLayer.Text + closeQuoteText;
             _lispString = _lispString + openQuoteText + cboOffsetTextStyle.Text + closeQuoteText;
-            _lispString += chkbAnnotateGridElevations.Checked == true ? trueText : falseText;
-            _lispString += rbtnElevationTextHorz.Checked == true ? trueText : falseText;
+            _lispString += LispFlag("annotateElevations", chkbAnnotateGridElevations.Checked);
+            _lispString += LispFlag("elevationTextHorz", rbtnElevationTextHorz.Checked);
             // Writes the interval that the second check validated against the horizontal spacing.
             _lispString = _lispString + separatorText + ntxbDistBetweenElevationText.IntValue.ToString();
             _lispString = _lispString + separatorText + ntxbElevationTextSize.DoubleValue.ToString(Interface._cInfoEnUS);
@@ -182,7 +183,7 @@ namespace SOLLAVO
             _lispString = _lispString + openSetqText + cboElevationTextColor.ColorIndex.ToString() + separatorText + cboElevationTextColor.AcColor.R.ToString() + separatorText + cboElevationTextColor.AcColor.G.ToString() + separatorText + cboElevationTextColor.AcColor.B.ToString() + closeText;
             _lispString = _lispString + openQuoteText + cboElevationTextLayer.Text + closeQuoteText;
             _lispString = _lispString + openQuoteText + cboElevationTextStyle.Text + closeQuoteText;
-            _lispString += chkbDrawGrid.Checked == true ? trueText : falseText;
+            _lispString += LispFlag("sectionGrid", chkbDrawGrid.Checked);
             // The spacings and paddings are written in this order: vertical, horizontal, left,
             // right, top, bottom. All six are integers that passed the checks above.
             _lispString = _lispString + separatorText + ntxbVertLinesSpacing.IntValue.ToString(Interface._cInfoEnUS);
@@ -209,15 +210,15 @@ namespace SOLLAVO
             _lispString = _lispString + openQuoteText + cboStaLineTextStyle.Text + closeQuoteText;
             // The tallest-section reference, row and column gaps, and frame drawing settings come
             // next.
-            _lispString += chkTallestSectAsRef.Checked == true ? trueText : falseText;
+            _lispString += LispFlag("tallestSectAsRef", chkTallestSectAsRef.Checked);
             _lispString = _lispString + separatorText + ntxbGapBetweenRows.DoubleValue.ToString(Interface._cInfoEnUS);
             _lispString = _lispString + separatorText + ntxbGapBetweenCols.DoubleValue.ToString(Interface._cInfoEnUS);
-            _lispString += chkDrawGridFrame.Checked == true ? trueText : falseText;
+            _lispString += LispFlag("drawGridFrame", chkDrawGridFrame.Checked);
             // Three independent checkboxes each add their own fragment, so any combination of them
             // can be written.
-            _lispString += chkAnnotateElevOffAtSectionCL.Checked == true ? trueText : falseText;
-            _lispString += chkAnnotateElevOffsetAtSectionEnds.Checked == true ? trueText : falseText;
-            _lispString += chkAnnotateElevOffsetAtEachVertex.Checked == true ? trueText : falseText;
+            _lispString += LispFlag("annoElevOffAtCL", chkAnnotateElevOffAtSectionCL.Checked);
+            _lispString += LispFlag("annoElevOffAtEnds", chkAnnotateElevOffsetAtSectionEnds.Checked);
+            _lispString += LispFlag("annoElevOffAtVertex", chkAnnotateElevOffsetAtEachVertex.Checked);
             // The elevation-offset text group follows the same size, decimals, colour, layer and
             // style sequence as the earlier text groups.
             _lispString = _lispString + separatorText + ntxbElevOffsetTxSize.DoubleValue.ToString(Interface._cInfoEnUS);
@@ -225,19 +226,19 @@ namespace SOLLAVO
             _lispString = _lispString + openSetqText + cboElevOffsetTxColor.ColorIndex.ToString() + separatorText + cboElevOffsetTxColor.AcColor.R.ToString() + separatorText + cboElevOffsetTxColor.AcColor.G.ToString() + separatorText + cboElevOffsetTxColor.AcColor.B.ToString() + closeText;
             _lispString = _lispString + openQuoteText + cboElevOffsetTxLayer.Text + closeQuoteText;
             _lispString = _lispString + openQuoteText + cboElevOffsetTxStyle.Text + closeQuoteText;
-            // A three-way choice: Left checked gives trueText, Center checked gives
+            // A three-way choice: Left checked gives alignLeftText, Center checked gives
             // alignCenterText, and anything else gives alignRightText. Right therefore also covers
             // the case where neither of the first two is checked.
-            _lispString += rbtnStaTxAlignLeft.Checked == true ? trueText : rbtnStaTxAlignCenter.Checked == true ? alignCenterText : alignRightText;
+            _lispString += rbtnStaTxAlignLeft.Checked == true ? alignLeftText : rbtnStaTxAlignCenter.Checked == true ? alignCenterText : alignRightText;
             // The plan view scale uses the same pair layout as the section scales at the start.
             _lispString = _lispString + openSetqText + ntxbPlanViewScale.DoubleValue.ToString() + separatorText + ntxbPlanViewScaleEquals.DoubleValue.ToString() + closeText;
-            _lispString += chkbStackedElevOffAnnotations.Checked == true ? trueText : falseText;
+            _lispString += LispFlag("stackedElevOffAnno", chkbStackedElevOffAnnotations.Checked);
             _lispString = _lispString + openQuoteText + txbElevAnnotationTxPrefix.Text + closeQuoteText;
             _lispString = _lispString + openQuoteText + txbOffAnnotationTxPrefix.Text + closeQuoteText;
             // The horizontal and vertical scale annotation flags, their prefixes and their text
             // formatting are each written once, in that order.
-            _lispString += chkbAnnotateSectHScale.Checked == true ? trueText : falseText;
-            _lispString += chkbAnnotateSectVScale.Checked == true ? trueText : falseText;
+            _lispString += LispFlag("sectHscale", chkbAnnotateSectHScale.Checked);
+            _lispString += LispFlag("sectVscale", chkbAnnotateSectVScale.Checked);
             _lispString = _lispString + openQuoteText + txbSectHScaleTxPrefix.Text + closeQuoteText;
             _lispString = _lispString + openQuoteText + txbSectVScaleTxPrefix.Text + closeQuoteText;
             _lispString = _lispString + separatorText + ntxbSectScaleTxSize.DoubleValue.ToString(Interface._cInfoEnUS);
@@ -256,6 +257,14 @@ namespace SOLLAVO
             // accepted result.
             this.DialogResult = DialogResult.OK;
             this.Close();
+        }
+
+        /// <summary>
+        /// A flag as its own variable: "(setq name 1) " when set, "(setq name 0) " otherwise.
+        /// </summary>
+        private static string LispFlag(string name, bool value)
+        {
+            return "(setq " + name + (value ? " 1) " : " 0) ");
         }
     }
 }

@@ -282,6 +282,7 @@ namespace SOLLAVO
 			cboStaLineTextLayer.Text = currentLayer;
 			cboStationLineLayer.Text = currentLayer;
 			cboElevOffsetTxLayer.Text = currentLayer;
+			cboSectScaleTxLayer.Text = currentLayer;
 
 			// Style names go into the six style lists in one pass and in array order, mirroring
 			// the layer loop, so indices again agree across lists.
@@ -308,6 +309,7 @@ namespace SOLLAVO
 			cboOffsetTextStyle.SelectedIndex = cboOffsetTextStyle.FindString(currentStyle);
 			cboStaLineTextStyle.SelectedIndex = cboStaLineTextStyle.FindString(currentStyle);
 			cboElevOffsetTxStyle.SelectedIndex = cboElevOffsetTxStyle.FindString(currentStyle);
+			cboSectScaleTxStyle.SelectedIndex = cboSectScaleTxStyle.FindString(currentStyle);
 			// Runs after every list has its items and default selection and before
 			// RestoreSettings, so whatever it changes on the controls is already in place when the
 			// saved settings are applied.

@@ -81,13 +81,13 @@ namespace SOLLAVO
                 }
             }
 
-            // These fixed choices are applied after RestoreSettings has run: line, fill and point
-            // open as ByObject and tag colour as Defined. This also guarantees that every colour
-            // label has a Tag before anything unboxes it.
-            ColorType colorTypeLine = ColorType.ByObject,
-                      colorTypeFill = ColorType.ByObject,
-                      colorTypePoint = ColorType.ByObject,
-                      colorTypeTag = ColorType.Defined;
+            // A colour type that RestoreSettings did not bring back opens as the default: line,
+            // fill and point as ByObject and tag colour as Defined. This also guarantees that
+            // every colour label has a Tag before anything unboxes it.
+            ColorType colorTypeLine = lblLineColor.Tag == null ? ColorType.ByObject : (ColorType)lblLineColor.Tag,
+                      colorTypeFill = lblFillColor.Tag == null ? ColorType.ByObject : (ColorType)lblFillColor.Tag,
+                      colorTypePoint = lblPointColor.Tag == null ? ColorType.ByObject : (ColorType)lblPointColor.Tag,
+                      colorTypeTag = lblTagColor.Tag == null ? ColorType.Defined : (ColorType)lblTagColor.Tag;
             SetColorTypeText(lblLineColor, pboxLineColor, colorTypeLine);
             SetColorTypeText(lblFillColor, pboxFillColor, colorTypeFill);
             SetColorTypeText(lblPointColor, pboxPointColor, colorTypePoint);
@@ -158,7 +158,7 @@ namespace SOLLAVO
             _lispString += (chkDrawOutline.Checked) ? " T" : " nil";
             // The colour type is written as the integer value of the ColorType enum taken from the
             // label's Tag.
-            _lispString += ((int)lblLineColor.Tag).ToString() + " ";
+            _lispString += " " + ((int)lblLineColor.Tag).ToString() + " ";
 
             // Each colour becomes a nested quoted list of red, green, blue and alpha. Alpha is the
             // percentage opacity scaled to 0–255 and truncated by the byte cast: 100 gives 255 and
@@ -169,7 +169,7 @@ namespace SOLLAVO
                                    (byte)(numLineOpacity.Value / 100.0M * 255) + ")";
 
             _lispString += (chkFillPolygon.Checked) ? " T" : " nil";
-            _lispString += ((int)lblFillColor.Tag).ToString() + " ";
+            _lispString += " " + ((int)lblFillColor.Tag).ToString() + " ";
             _lispString += " '(" + pboxFillColor.BackColor.R + " " +
                                    pboxFillColor.BackColor.G + " " +
                                    pboxFillColor.BackColor.B + " " +
@@ -205,7 +205,7 @@ namespace SOLLAVO
 
             // The point colour type sits here, after the include flags, rather than next to the
             // point colour list. The position is what matters to the reader, not the grouping.
-            _lispString += ((int)lblPointColor.Tag).ToString() + " ";
+            _lispString += " " + ((int)lblPointColor.Tag).ToString() + " ";
             _lispString += numTagScale.Value.ToString(Interface._cInfoEnUS) + " ";
             _lispString += " '(" + pboxTagColor.BackColor.R + " " +
                                    pboxTagColor.BackColor.G + " " +

@@ -132,7 +132,10 @@ namespace SOLLAVO
         {
             base.OnVisibleChanged(e);
             if (Visible)
+            {
                 FormAction = FormAction.None;
+                DialogResult = DialogResult.None;   // Mono keeps the last show's OK when the form then hides for a pick
+            }
             if (Visible && Modal)
                 Enabled = true;   // Mono disables a form shown modeless before when it goes modal
         }

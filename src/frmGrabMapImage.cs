@@ -152,7 +152,7 @@ namespace SOLLAVO
                     saveFileDialog1.FileName = "";
                     saveFileDialog1.Filter = Functions.GetTranslatedMessage(365, "JPEG Files") + "|*.jpg;*.jpeg|"
                                             + Functions.GetTranslatedMessage(366, "TIFF Files") + "|*.tif;*.tiff|"
-                                            + Functions.GetTranslatedMessage(367, "PNG Files") + "|*.png|";
+                                            + Functions.GetTranslatedMessage(367, "PNG Files") + "|*.png";
                     // Casting the stored format back to an int preselects the same file type
                     // filter the user chose last time.
                     saveFileDialog1.FilterIndex = (int)m_imageFormatIndex;
@@ -224,7 +224,7 @@ namespace SOLLAVO
                         // The relative path is computed against the drawing folder; only a result
                         // that passes the check below is sent as the image location.
                         string dwgDirTemp = Functions.GetRelativePath(fileName, m_dwgPath);
-                        if (!dwgDirTemp.Equals(System.IO.Path.GetFileName(fileName), StringComparison.OrdinalIgnoreCase) && !((dwgDirTemp.Substring(0, 2)).Equals(@"..\")))
+                        if (!dwgDirTemp.Equals(System.IO.Path.GetFileName(fileName), StringComparison.OrdinalIgnoreCase) && !dwgDirTemp.StartsWith(@"..\"))
                         {
                             MessageBox.Show(Functions.GetTranslatedMessage(799, "Relative path not valid. Please either save document (if it is not saved) or select a child folder of the drawing as location of output file or select a different path type."),
                                             Functions._appTitle,

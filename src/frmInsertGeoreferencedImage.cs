@@ -375,7 +375,7 @@ namespace SOLLAVO
                             }
                             fnames[i] = fnamesAbsolute[i];
                         }
-                        else if (!fname.Equals(Path.GetFileName(dlg.FileNames[i]), StringComparison.OrdinalIgnoreCase) && !fname.Substring(0, 2).Equals("./"))
+                        else if (fname.StartsWith("..") || Path.IsPathRooted(fname))
                         {
                             MessageBox.Show(Functions.GetTranslatedMessage(799, "Image file has to be below the current drawing directory!") + Functions.GetTranslatedMessage(587, "Selected File") + ":\n" + dlg.FileNames[i], "ZalbeZo", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             return;

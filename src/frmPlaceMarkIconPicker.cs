@@ -199,9 +199,9 @@ namespace SOLLAVO
             }
             else
             {
-                // An unknown key falls back to showing the general icons without changing the
-                // combo selection.
-                LoadPMIcons(CADConstants.pmiconkey_general);
+                // An unknown key falls back to the general icons, selected in the combo so that
+                // IconKey follows.
+                cboPMIconLibrary.SelectedIndex = 0;
             }
         }
 
@@ -340,6 +340,7 @@ namespace SOLLAVO
         private void cboPMIconLibrary_SelectedIndexChanged(object sender, EventArgs e)
         {
             var pmIT = (PMIconLibraryType)cboPMIconLibrary.Items[cboPMIconLibrary.SelectedIndex];
+            IconKey = pmIT.KeyName;
             LoadPMIcons(pmIT.KeyName);
         }
 

@@ -1,9 +1,9 @@
 /*
  * Implements the options dialog for a terrain mesh, built either inside a closed polygon or along
- * a path. The constructor fills the unit list, then RestoreSettings loads the last saved choices
- * from CE_Settings.xml. The pick buttons set FormAction and hide the dialog without closing it.
- * Accept builds a positional Lisp list in LispString, saves the current values back to the same
- * XML file and closes with OK. Cancel clears FormAction and closes with Cancel.
+ * a path. The constructor fills the unit and resolution lists, then RestoreSettings loads the last
+ * saved choices from CE_Settings.xml. The pick buttons set FormAction and hide the dialog without
+ * closing it. Accept builds a positional Lisp list in LispString, saves the current values back to
+ * the same XML file and closes with OK. Cancel clears FormAction and closes with Cancel.
  */
 using System;
 using System.Data;
@@ -74,6 +74,14 @@ namespace SOLLAVO
             cboUnits.Items.Add(new CUnit(Functions.GetTranslatedMessage(640, "[m] meter"), 1));
             cboUnits.Items.Add(new CUnit(Functions.GetTranslatedMessage(641, "[km] kilometer"), 1e+3));
             cboUnits.Items.Add(new CUnit(Functions.GetTranslatedMessage(642, "user defined"), 1));
+            // Mesh resolution entries, also before RestoreSettings; their positions are the
+            // indices written to the Lisp list and to the settings file: 0 is very high and 3 is
+            // user defined.
+            cboMeshRes.Items.Add(Functions.GetTranslatedMessage(682, "Very High"));
+            cboMeshRes.Items.Add(Functions.GetTranslatedMessage(683, "High"));
+            cboMeshRes.Items.Add(Functions.GetTranslatedMessage(684, "Low"));
+            cboMeshRes.Items.Add(Functions.GetTranslatedMessage(685, "User Defined"));
+            cboMeshRes.SelectedIndex = 0;
             RestoreSettings();
         }
 
@@ -278,13 +286,13 @@ namespace SOLLAVO
                 ntxbDistToRight.DoubleValue = Double.Parse((string)p.GetValue("PolygonSurface", "DistToR"), Interface._cInfoEnUS);
                 ntxbDistToLeft.DoubleValue = Double.Parse((string)p.GetValue("PolygonSurface", "DistToL"), Interface._cInfoEnUS);
 
-                txbConvToMeterFac.DoubleValue = Double.Parse((string)p.GetValue("Units", "PSurfConvToMeterInput"), Interface._cInfoEnUS);
+                txbConvToMeterFac.DoubleValue = Double.Parse((string)p.GetValue("PolygonSurface", "PSurfConvToMeterInput"), Interface._cInfoEnUS);
                 ((CUnit)cboUnits.Items[cboUnits.Items.Count - 1]).ConvFac = txbConvToMeterFac.DoubleValue;
 
                 // Only a non-negative index is applied; -1, the value for "no selection", keeps
                 // the language default. Applying the index fires cboUnits_SelectedIndexChanged,
                 // which replaces the factor box with that unit's factor.
-                int index = Int32.Parse((string)p.GetValue("Units", "PSurfUnitsIndex"));
+                int index = Int32.Parse((string)p.GetValue("PolygonSurface", "PSurfUnitsIndex"));
                 if (index >= 0)
                 {
                     cboUnits.SelectedIndex = index;
@@ -405,17 +413,8 @@ namespace SOLLAVO
 
         }
 
-        /// <summary>
-        /// Mesh resolution entries are added here, so their positions are the indices written to
-        /// the Lisp list and to the settings file: 0 is very high and 3 is user defined.
-        /// </summary>
         private void frmPolygonSurfaceOptions_Load(object sender, EventArgs e)
         {
-            cboMeshRes.Items.Add(Functions.GetTranslatedMessage(682, "Very High"));
-            cboMeshRes.Items.Add(Functions.GetTranslatedMessage(683, "High"));
-            cboMeshRes.Items.Add(Functions.GetTranslatedMessage(684, "Low"));
-            cboMeshRes.Items.Add(Functions.GetTranslatedMessage(685, "User Defined"));
-            cboMeshRes.SelectedIndex = 0;
         }
 
         /// <summary>

@@ -60,8 +60,8 @@ namespace SOLLAVO
             _lispString += " (setq dir zalbezoProfileDir)";
             // General Profile Options Settings
             _lispString += " (setq ProfileName \"" + LispEscape(txbProfileName.Text) + "\")";
-            _lispString += " (setq VScale " + ntxbProfileHScale.DoubleValue.ToString() + " / " + ntxbProfileHScaleEquals.DoubleValue.ToString() + ")";
-            _lispString += " (setq HScale " + ntxbProfileVScale.DoubleValue.ToString() + " / " + ntxbProfileVScaleEquals.DoubleValue.ToString() + ")";
+            _lispString += " (setq VScale " + ntxbProfileVScale.DoubleValue.ToString() + " / " + ntxbProfileVScaleEquals.DoubleValue.ToString() + ")";
+            _lispString += " (setq HScale " + ntxbProfileHScale.DoubleValue.ToString() + " / " + ntxbProfileHScaleEquals.DoubleValue.ToString() + ")";
             _lispString += rbtnProfileUnitsFeet.Checked ? " (setq m 1)" : " (setq m 0)";
             _lispString += " (setq ProfileLayerColor " + cboProfileColor.ColorIndex.ToString() + " NP " + cboProfileColor.AcColor.R.ToString() + " " + cboProfileColor.AcColor.G.ToString() + " " + cboProfileColor.AcColor.B.ToString() + ")";
             _lispString += " (setq ProfileLayer \"" + LispEscape(cboProfileLayer.Text) + "\")";

@@ -23,6 +23,11 @@ namespace SOLLAVO
         public frmSelectCoordSyst()
         {
             InitializeComponent();
+            // Mono remakes the grid's window on a show and moves its current row to the first: select
+            // the code of before again.
+            int? codeBefore = null;
+            HandleCreated += (s, e) => codeBefore = m_EPSG;
+            VisibleChanged += (s, e) => { if (Visible && codeBefore != null) EPSG = codeBefore.Value; codeBefore = null; };
             TranslateForm();
             // Setting comboBox1.SelectedIndex below moves the index from -1 to 0, which fires
             // comboBox1_SelectedIndexChanged and reloads the full list again.
@@ -131,7 +136,7 @@ namespace SOLLAVO
             // Despite its name, this holds the number of rows: nine strings give three rows, and
             // leftover values past a multiple of three are dropped.
             int valuesPerRow = gridValues.Length/3;
-            dataGridView1.Rows.Add(valuesPerRow);
+            if (valuesPerRow > 0) dataGridView1.Rows.Add(valuesPerRow);
             for (int i= 0; i < valuesPerRow; i++ )
             {
                 for (int j = 0; j < 3; j++ )
@@ -294,12 +299,13 @@ namespace SOLLAVO
         }
 
         /// <summary>
-        /// Requires a current row; both the OK button and a double-click go through here, so they
-        /// return the same value.
+        /// Takes the current row's code (an empty grid keeps m_EPSG); both the OK button and a
+        /// double-click go through here, so they return the same value.
         /// </summary>
         private void SetVars()
         {
-            m_EPSG = (int)dataGridView1.CurrentRow.Cells[1].Value;
+            if (dataGridView1.CurrentRow != null)
+                m_EPSG = (int)dataGridView1.CurrentRow.Cells[1].Value;
             this.DialogResult = DialogResult.OK;
         }
 

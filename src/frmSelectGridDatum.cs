@@ -72,9 +72,14 @@ namespace SOLLAVO
         /// SelectedIndex later reruns the unfiltered query through comboBox1_SelectedIndexChanged
         /// and selects row 0.
         /// </summary>
-        public frmSelectGridDatum()
+        public frmSelectGridDatum(Interface itf = null)
         {
             InitializeComponent();
+            // Mono remakes the grid's window on a show and moves its current row to the first: select
+            // the code of before again.
+            int? codeBefore = null;
+            HandleCreated += (s, e) => codeBefore = m_EPSG;
+            VisibleChanged += (s, e) => { if (Visible && codeBefore != null) SelectRow(FindEPSGIDRow(codeBefore.Value)); codeBefore = null; };
             TranslateForm();
 
             // Defaults give identity placement: no offset, no rotation, scale 1. Slot 4 starts at
@@ -109,7 +114,7 @@ namespace SOLLAVO
                 if (retObj != null)
                     retString = (String[])retObj;
 
-                for (int i = 0; i < retString.Length; i += 2)
+                for (int i = 0; retString != null && i < retString.Length; i += 2)
                 {
                     comboBox1.Items.Add(new CountryData(retString[i], int.Parse(retString[i + 1])));
                 }
@@ -117,7 +122,7 @@ namespace SOLLAVO
             // Raises SelectedIndexChanged, which refills the grid with the All filter, selects row
             // 0 and draws its outline.
             comboBox1.SelectedIndex = 0;
-            m_interface = null;
+            m_interface = itf;
             m_zoomToPolygon = true;
             ctrlGeoRefDWG1.OwnerForm = this;
             ctrlGeoRefDWG1.SetProviderImageMode(ServiceProvider.Google, ImageMode.Satellite);
@@ -179,7 +184,7 @@ namespace SOLLAVO
             // Integer division drops trailing entries that do not make up a full row; 7 strings
             // still give 2 rows.
             int nRows = retString.Length / 3;
-            dataGridView1.Rows.Add(nRows);
+            if (nRows > 0) dataGridView1.Rows.Add(nRows);
             for (int i = 0; i < nRows; i++)
             {
                 for (int j = 0; j < 3; j++)
@@ -237,15 +242,18 @@ namespace SOLLAVO
         }
 
         /// <summary>
-        /// Reads the current row, so a current row must exist. It forces DialogResult OK and
+        /// Reads the current row (an empty grid keeps the fields). It forces DialogResult OK and
         /// FormAction None, rereads the boxes into m_geoparams and saves the choice. A double-click
         /// calls it directly and again through FormClosing.
         /// </summary>
         private void SetVars()
         {
-            m_EPSG = (int)dataGridView1.CurrentRow.Cells[1].Value;
-            m_gridName = (string)dataGridView1.CurrentRow.Cells[2].Value;
-            m_countryName = (string)dataGridView1.CurrentRow.Cells[0].Value;
+            if (dataGridView1.CurrentRow != null)
+            {
+                m_EPSG = (int)dataGridView1.CurrentRow.Cells[1].Value;
+                m_gridName = (string)dataGridView1.CurrentRow.Cells[2].Value;
+                m_countryName = (string)dataGridView1.CurrentRow.Cells[0].Value;
+            }
             DialogResult = DialogResult.OK;
             FormAction = FormAction.None;
             UpdateGeoparams();
@@ -455,6 +463,7 @@ namespace SOLLAVO
         {
             UpdateGeoparams();
             FormAction = FormAction.SelectDwgObjs;
+            DialogResult = DialogResult.None;   // Mono keeps the last show's OK when a modal form hides
             Visible = false;
         }
 
@@ -491,11 +500,13 @@ namespace SOLLAVO
 
         /// <summary>
         /// Scrolls to the row, selects it and makes it current, then sets slot 4 and m_EPSG from it
-        /// and redraws once. The flag stops SelectionChanged from drawing a second time. rowIndex
-        /// must lie within the grid's rows.
+        /// and redraws once. The flag stops SelectionChanged from drawing a second time. A rowIndex
+        /// outside the grid's rows does nothing.
         /// </summary>
         private void SelectRow(int rowIndex)
         {
+            if (rowIndex < 0 || rowIndex >= dataGridView1.Rows.Count)
+                return;
             m_enterSelChangedEvent = false;
             dataGridView1.FirstDisplayedScrollingRowIndex = rowIndex;
             dataGridView1.Rows[rowIndex].Selected = true;
@@ -515,9 +526,10 @@ namespace SOLLAVO
 
         /// <summary>
         /// Ignores null arrays or arrays shorter than 5. Keeps the caller's array as m_geoparams,
-        /// fills the boxes and selects the row for its EPSG code. If the code is not in the grid,
-        /// row 0 is selected: for code 1234 absent, m_EPSG stays 1234, but with the selection flag
-        /// on, SelectionChanged writes row 0's code into slot 4.
+        /// fills the boxes and selects the row for its EPSG code, showing the full list when the
+        /// current one lacks it. If the code is in neither, row 0 is selected: for code 1234 absent,
+        /// m_EPSG stays 1234, but with the selection flag on, SelectionChanged writes row 0's code
+        /// into slot 4. An empty grid selects nothing.
         /// </summary>
         public void SetGeoRefParams(double[] geoparams)
         {
@@ -530,12 +542,15 @@ namespace SOLLAVO
             ntxbRotation.DoubleValue = geoparams[2];
             ntxbScaleFactor.DoubleValue = geoparams[3];
             m_EPSG = (int)geoparams[4];
-            int row = FindEPSGIDRow(m_EPSG);
-            if (row == -1)
-                row = 0;
-            dataGridView1.FirstDisplayedScrollingRowIndex = row;
-            dataGridView1.Rows[row].Selected = true;
-            dataGridView1.CurrentCell = dataGridView1.Rows[row].Cells[0];
+            if (FindEPSGIDRow(m_EPSG) == -1)
+                DisplayFilteredGridData("CountryCode IS NOT NULL", "");
+            int row = Math.Max(0, FindEPSGIDRow(m_EPSG));
+            if (row < dataGridView1.Rows.Count)
+            {
+                dataGridView1.FirstDisplayedScrollingRowIndex = row;
+                dataGridView1.Rows[row].Selected = true;
+                dataGridView1.CurrentCell = dataGridView1.Rows[row].Cells[0];
+            }
             ctrlGeoRefDWG1.GeoRefParams = geoparams;
         }
 
@@ -554,8 +569,8 @@ namespace SOLLAVO
 
         /// <summary>
         /// Copies the four boxes and the current row's EPSG code into the array and hands it to the
-        /// map control. Slot 4 always follows the grid row here, so a code set only by the map
-        /// event is replaced. A current row must exist.
+        /// map control. Slot 4 follows the grid row here (an empty grid keeps it), so a code set
+        /// only by the map event is replaced.
         /// </summary>
         private void UpdateGeoparams()
         {
@@ -563,7 +578,8 @@ namespace SOLLAVO
             m_geoparams[1] = ntxbYOffset.DoubleValue;
             m_geoparams[2] = ntxbRotation.DoubleValue;
             m_geoparams[3] = ntxbScaleFactor.DoubleValue;
-            m_geoparams[4] = (int)dataGridView1.CurrentRow.Cells[1].Value;
+            if (dataGridView1.CurrentRow != null)
+                m_geoparams[4] = (int)dataGridView1.CurrentRow.Cells[1].Value;
             ctrlGeoRefDWG1.GeoRefParams = m_geoparams;
         }
 

@@ -145,7 +145,10 @@ namespace GoogleEarth
                 if (f == null)
                     continue;
                 TemporaryPlaces.Add(f);
-                m_places.DocumentElement.FirstChild.AppendChild(m_places.ImportNode(e, true));
+                XmlElement kept = (XmlElement)m_places.DocumentElement.FirstChild.AppendChild(m_places.ImportNode(e, true));
+                // The viewer keeps its places with an altitude in every tuple.
+                foreach (XmlElement c in kept.GetElementsByTagName("coordinates", "*"))
+                    c.InnerText = string.Join(" ", c.InnerText.Split((char[])null, StringSplitOptions.RemoveEmptyEntries).Select(t => t.Split(',').Length == 2 ? t + ",0" : t));
             }
             m_places.Save(m_placesFile);
             Changed();
