@@ -404,7 +404,7 @@ namespace SOLLAVO
           }
 
           CloseWaitFrm();
-          if (res == -(int)LicenseErrorStatus.LicFileInvalid) {
+          if (res == (int)LicenseErrorStatus.LicFileInvalid) {
             CE_EvalDemoForm(Hwnd, 0);
             return res;
           }
@@ -453,70 +453,70 @@ namespace SOLLAVO
         else {
           if (verbose != 0) {
             switch (res) {
-              case -(int)LicenseErrorStatus.BetaTestingExpired:
+              case (int)LicenseErrorStatus.BetaTestingExpired:
                 MessageBox.Show(w, Functions.GetTranslatedMessage(1381, "This version has expired. \r" +
                   "Please go to zalbezo.example for upgrade."),
                   Functions.GetTranslatedMessage(231, "Notice"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 break;
-              case -(int)LicenseErrorStatus.AccessKeyNotActive:
+              case (int)LicenseErrorStatus.AccessKeyNotActive:
                 MessageBox.Show(w, Functions.GetTranslatedMessage(1382, "AccessKeyNotActive"),
                   Functions.GetTranslatedMessage(231, "Notice"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 break;
-              case -(int)LicenseErrorStatus.AccessKeyExpired:
+              case (int)LicenseErrorStatus.AccessKeyExpired:
                 MessageBox.Show(w, Functions.GetTranslatedMessage(1383,
                   "License expired.\r" +
                   "Please log in to your web account for renewal.\r" +
                   "Alternatively email support@zalbezo.example."),
                   Functions.GetTranslatedMessage(231, "Notice"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 break;
-              case -(int)LicenseErrorStatus.ComputerIdNotExist:
+              case (int)LicenseErrorStatus.ComputerIdNotExist:
                 MessageBox.Show(w, Functions.GetTranslatedMessage(1384,
                   "This product may not be able to run on this device, because there is no available license. \r" +
                   "Please log in to your web account to gain additional license."),
                   Functions.GetTranslatedMessage(231, "Notice"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 break;
-              case -(int)LicenseErrorStatus.ComputerIdNotFound:
+              case (int)LicenseErrorStatus.ComputerIdNotFound:
                 MessageBox.Show(w, Functions.GetTranslatedMessage(1385,
                   "ComputerID not found"),
                   Functions.GetTranslatedMessage(231, "Notice"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 break;
-              case -(int)LicenseErrorStatus.AccessKeyInvalid:
+              case (int)LicenseErrorStatus.AccessKeyInvalid:
                 MessageBox.Show(w, Functions.GetTranslatedMessage(1386,
                   "License key is invalid. Please try again. \r" +
                   "Please log in to your web account for non-expiring license: " +
                   "Download Software > License Key > Reveal License Key."),
                   Functions.GetTranslatedMessage(231, "Notice"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 break;
-              case -(int)LicenseErrorStatus.NoLicenseLeft:
+              case (int)LicenseErrorStatus.NoLicenseLeft:
                 MessageBox.Show(w, Functions.GetTranslatedMessage(1388,
                   "No license left. \r" +
                   "Log in your web account for more users or trial available subscriptions."),
                   Functions.GetTranslatedMessage(231, "Notice"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 break;
-              case -(int)LicenseErrorStatus.FloatingLicenseNeedUpgrade:
+              case (int)LicenseErrorStatus.FloatingLicenseNeedUpgrade:
                 MessageBox.Show(w, Functions.GetTranslatedMessage(1412,
                   "Please login ZALBEZO web, renew the license from active subscription."),
                   Functions.GetTranslatedMessage(231, "Notice"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 break;
-              case -(int)LicenseErrorStatus.UnsupportedMachine:
+              case (int)LicenseErrorStatus.UnsupportedMachine:
                 MessageBox.Show(w, Functions.GetTranslatedMessage(1486,
                   "This version has expired. \r" +
                   "Please go to zalbezo.example for upgrade."),
                   Functions.GetTranslatedMessage(231, "Notice"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 break;
-              case -(int)LicenseErrorStatus.SubscriptionCanceled:
+              case (int)LicenseErrorStatus.SubscriptionCanceled:
                 MessageBox.Show(w, Functions.GetTranslatedMessage(1880, 
                   "This subscription plan has been cancelled. Please wait for the next plan to be announced."),
                   Functions.GetTranslatedMessage(231, "Notice"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 break;
               // restricted usage
-              case -(int)LicenseErrorStatus.LicenseFeaturesNoAccess:
+              case (int)LicenseErrorStatus.LicenseFeaturesNoAccess:
                 MessageBox.Show(w, Functions.GetTranslatedMessage(1862,
                   "No access for this feature"),
                   Functions.GetTranslatedMessage(231, "Notice"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 break;
               // needs upgrade
-              case -(int)LicenseErrorStatus.LicenseUpgradeRequired:
+              case (int)LicenseErrorStatus.LicenseUpgradeRequired:
                 LastErrorEstatus = LicenseErrorStatus.LicenseUpgradeRequired;
                 if (MessageBox.Show(w, Functions.GetTranslatedMessage(1919,
                                      "New version detected. \r" +
@@ -535,7 +535,7 @@ namespace SOLLAVO
                     "Would you like to create one on zalbezo.example to activate your license?\r" ),
                   Functions.GetTranslatedMessage(231, "Notice"), MessageBoxButtons.OK);
                 break;
-              case -(int)LicenseErrorStatus.UnknownError:
+              case (int)LicenseErrorStatus.UnknownError:
               default:
                 MessageBox.Show(w, Functions.GetTranslatedMessage(1388, "No license left. \r" +
                   "Log in your web account for more users or trial available subscriptions.") + ", Error : " + ((LicenseErrorStatus)res).ToString() + ".", Functions.GetTranslatedMessage(231, "Notice"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);

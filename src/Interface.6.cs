@@ -1,5 +1,6 @@
 /*
- * Uploads an image file as multipart form data to an upscaling endpoint, with a scale value chosen
+ * Uploads an image file as multipart form data to the upscaling endpoint of the
+ * ImageEnhanceServiceUrl setting (jobs polled at ImageEnhanceJobUrl), with a scale value chosen
  * from UpscaleFactor, and reads the JSON reply. On a success status it downloads the output URL to
  * enhancedImagePath. On a queued, processing or rate-limited status it polls the job by id until
  * the status changes, then downloads only if that status is success. m_retrievingJob and
@@ -32,10 +33,9 @@ namespace SOLLAVO
             #endregion
             #region PictureEnhance
 
-            var imageFileStream = new FileStream(imagePath, FileMode.Open);
             var httpClient = new HttpClient();
             var multipartFormDataContent = new MultipartFormDataContent();
-            multipartFormDataContent.Add(new StreamContent(imageFileStream), "image", "image");
+            multipartFormDataContent.Add(new ByteArrayContent(File.ReadAllBytes(imagePath)), "image", "image");
 
             // If upFactor is none of x2, x3 or x4, no scale value from it is added, but the fixed
             // fields below are still sent.
@@ -46,15 +46,15 @@ namespace SOLLAVO
             else if (upFactor == UpscaleFactor.x4)
                 multipartFormDataContent.Add(new StringContent("4"), "scale");
 
-            multipartFormDataContent.Add(new StringContent("yes"), "scale");
-            multipartFormDataContent.Add(new StringContent("jpeg"), "scale");
-            multipartFormDataContent.Add(new StringContent("v3"), "scale");
-            multipartFormDataContent.Add(new StringContent("v3"), "scale");
+            multipartFormDataContent.Add(new StringContent("yes"), "enhance");
+            multipartFormDataContent.Add(new StringContent("jpeg"), "format");
+            multipartFormDataContent.Add(new StringContent("v3"), "model");
+            multipartFormDataContent.Add(new StringContent("v3"), "version");
 
             var httpRequestMessage = new HttpRequestMessage
             {
                 Method = HttpMethod.Post,
-                RequestUri = new Uri("https://api.deepai.org/api/torch-srgan"),
+                RequestUri = new Uri(Properties.Settings.Default.ImageEnhanceServiceUrl),
                 Headers =
                 {
                     { "api-key", _apiKey },
@@ -96,7 +96,7 @@ namespace SOLLAVO
                 {
                     // Each poll is a blocking request that carries the same api-key header as the
                     // upload.
-                    HttpWebRequest req = (HttpWebRequest)WebRequest.Create("https://api.deepai.org/job-view-file/" + jobId);
+                    HttpWebRequest req = (HttpWebRequest)WebRequest.Create(Properties.Settings.Default.ImageEnhanceJobUrl + jobId);
 
                     req.Headers.Add("api-key", _apiKey);
                     using (HttpWebResponse resp = (HttpWebResponse)req.GetResponse())

@@ -185,13 +185,14 @@ namespace SOLLAVO
             // lnkChatWithUs
             // 
             this.lnkChatWithUs.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.lnkChatWithUs.Location = new System.Drawing.Point(240, 123);
+            this.lnkChatWithUs.Location = new System.Drawing.Point(278, 123);
             this.lnkChatWithUs.Name = "lnkChatWithUs";
             this.lnkChatWithUs.Size = new System.Drawing.Size(133, 20);
             this.lnkChatWithUs.TabIndex = 8;
             this.lnkChatWithUs.TabStop = true;
             this.lnkChatWithUs.Text = "chat with us";
-            this.lnkChatWithUs.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            // Left-aligned under the middle of the label above: Mono draws a centred link's text off its place.
+            this.lnkChatWithUs.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.lnkChatWithUs.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkSupportTicket_LinkClicked);
             // 
             // pictureBox1

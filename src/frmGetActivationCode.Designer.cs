@@ -57,7 +57,7 @@ namespace SOLLAVO
             this.lblValidationCode.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             this.lblValidationCode.Location = new System.Drawing.Point(12, 83);
             this.lblValidationCode.Name = "lblValidationCode";
-            this.lblValidationCode.Size = new System.Drawing.Size(207, 16);
+            this.lblValidationCode.Size = new System.Drawing.Size(329, 16);
             this.lblValidationCode.TabIndex = 30;
             this.lblValidationCode.Text = "Enter your 6-character verification code";
             // 

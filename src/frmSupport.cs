@@ -1,11 +1,11 @@
 /*
  * Collects a reply address, a message and optional file paths, checks them, and mails them with
- * system details and the CAD version to a fixed support address over SMTP. The constructor
- * translates the control texts and stores the version. The send handler checks the address through
- * ValidateEmail, then the message, and only then builds and sends the mail. The attach and remove
- * handlers maintain the list of file paths that the send handler later turns into attachments. The
- * sending label is shown when the send button gains focus and is hidden again on every exit from
- * the send handler.
+ * system details and the CAD version to a fixed support address through the mail server of the
+ * SmtpHost/SmtpPort settings. The constructor translates the control texts and stores the version.
+ * The send handler checks the address through ValidateEmail, then the message, and only then
+ * builds and sends the mail. The attach and remove handlers maintain the list of file paths that
+ * the send handler later turns into attachments. The sending label is shown when the send button
+ * gains focus and is hidden again on every exit from the send handler.
  */
 using System;
 using System.Linq;
@@ -41,7 +41,7 @@ namespace SOLLAVO
         /// <returns></returns>
         public bool ValidateEmail(string sEmail)
         {
-            Regex reg = new Regex("^[a-zA-Z][a-zA-Z0-9]+[_.-a-zA-Z0-9]+@([-a-zA-Z0-9]+\\.)+[a-zA-Z]{2,4}$");
+            Regex reg = new Regex("^[a-zA-Z][a-zA-Z0-9]+[_.a-zA-Z0-9-]+@([-a-zA-Z0-9]+\\.)+[a-zA-Z]{2,4}$");
             Match m = reg.Match(sEmail);
             if (m.Success)
             {
@@ -88,7 +88,7 @@ namespace SOLLAVO
             {
                 // Server and authentication
                 MailMessage mail = new MailMessage();
-                SmtpClient smtpServer = new SmtpClient("smtp.gmail.com");
+                SmtpClient smtpServer = new SmtpClient(Settings.Default.SmtpHost);
                 //Define el From y el To. 
                 mail.From = new MailAddress(txbEmail.Text);
                 mail.To.Add("supportdesk" + SOLLAVO.Properties.Resources.MAINPRODUCTLNAME + "@mail.example");
@@ -109,9 +109,8 @@ namespace SOLLAVO
                 mail.Body = messageBody;
                 mail.IsBodyHtml = false;
 
-                // With EnableSsl on port 587, SmtpClient upgrades the connection with STARTTLS
-                // before sending.
-                smtpServer.Port = 587;
+                // With EnableSsl, SmtpClient upgrades the connection with STARTTLS before sending.
+                smtpServer.Port = Settings.Default.SmtpPort;
                 smtpServer.EnableSsl = true;
                 smtpServer.Credentials = new NetworkCredential("YOUR_SMTP_USER", "YOUR_SMTP_PASSWORD");
 

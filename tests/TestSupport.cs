@@ -38,6 +38,16 @@ namespace SOLLAVO.Tests
         {
             if (m_servers != null)
                 return;
+            // The mail stand-in's STARTTLS certificate: made once for this user and trusted by Mono, as the start script does.
+            void Run(string file, string args) => Process.Start(new ProcessStartInfo(file, args) { UseShellExecute = false, RedirectStandardOutput = true }).WaitForExit();
+            string crt = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "SOLLAVO.Servers", "smtp");
+            if (!File.Exists(crt + ".pem"))
+            {
+                Directory.CreateDirectory(Path.GetDirectoryName(crt));
+                Run("makecert", "-r -n CN=127.0.0.1 -p12 \"" + crt + ".pfx\" stand-in \"" + crt + ".cer\"");
+                Run("openssl", "pkcs12 -in \"" + crt + ".pfx\" -nokeys -passin pass:stand-in -out \"" + crt + ".pem\"");
+            }
+            Run("cert-sync", "--quiet --user \"" + crt + ".pem\"");
             m_servers = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(Dir, "Servers.exe") + "\" 8765") { UseShellExecute = false, RedirectStandardOutput = true });
             AppDomain.CurrentDomain.ProcessExit += (s, e) => { try { m_servers.Kill(); } catch { } };
             for (int i = 0; i < 100; i++)
