@@ -48,8 +48,7 @@ namespace SOLLAVO.Tests
                 Run("openssl", "pkcs12 -in \"" + crt + ".pfx\" -nokeys -passin pass:stand-in -out \"" + crt + ".pem\"");
             }
             Run("cert-sync", "--quiet --user \"" + crt + ".pem\"");
-            m_servers = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(Dir, "Servers.exe") + "\" 8765") { UseShellExecute = false, RedirectStandardOutput = true });
-            AppDomain.CurrentDomain.ProcessExit += (s, e) => { try { m_servers.Kill(); } catch { } };
+            m_servers = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(Dir, "Servers.exe") + "\" 8765 " + Process.GetCurrentProcess().Id) { UseShellExecute = false, RedirectStandardOutput = true });
             for (int i = 0; i < 100; i++)
             {
                 try { using (new TcpClient("127.0.0.1", 8765)) return; } catch { Thread.Sleep(100); }

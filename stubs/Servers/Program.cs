@@ -1,12 +1,14 @@
 /*
  * Stand-in for the outside servers the add-in talks to, in one program on 127.0.0.1 (port 8765
- * unless given as the first argument). Each service lives in its own file and answers the
+ * unless given as the first argument; a second argument is the id of a process whose end ends it). Each service lives in its own file and answers the
  * requests whose path it knows through a partial method; the first that sets handled wins.
  * None of them is the real service: they answer from simple local rules, and the licence
  * service always refuses.
  */
 using System;
+using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Text;
 using System.Threading;
@@ -21,6 +23,16 @@ namespace Servers
         {
             if (args.Length > 0)
                 Port = int.Parse(args[0]);
+            if (args.Length > 1)
+            {
+                int owner = int.Parse(args[1]);
+                new Thread(() =>
+                {
+                    while (Process.GetProcesses().Any(p => p.Id == owner))
+                        Thread.Sleep(1000);
+                    Environment.Exit(0);
+                }) { IsBackground = true }.Start();
+            }
             StartOtherListeners();
             HttpListener listener = new HttpListener();
             listener.Prefixes.Add("http://127.0.0.1:" + Port + "/");
