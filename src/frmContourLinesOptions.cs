@@ -2,7 +2,8 @@
  * Options of the host's contour-lines command (CE_ContourLinesOptions): the layer and text style of
  * the contours and the contour interval. The lists come from the host; the last accepted values
  * are restored from the settings file and saved again on OK, which builds
- * LispString = (list "layer" "style" interval). Cancel leaves LispString empty.
+ * LispString = (list "layer" "style" interval). Cancel leaves LispString empty. The contour-labels
+ * dialog is the same form with the text height in place of the interval.
  */
 using System;
 using System.Collections;
@@ -18,21 +19,34 @@ namespace SOLLAVO
         private ComboBox cboLayer;
         private Label lblTextStyle;
         private ComboBox cboTextStyle;
-        private Label lblInterval;
-        private AcNumericFBox ntxbInterval;
+        private Label lblValue;
+        private AcNumericFBox ntxbValue;
         private Button btnAccept;
         private Button btnCancel;
         private string _lispString = "";
+        private readonly string m_section, m_entry;
 
         public frmContourLinesOptions(object layers, object textStyles, string currentLayer, string currentStyle)
+            : this(layers, textStyles, currentLayer, currentStyle, "ContourLines", "Interval", 1.0,
+                  Functions.GetTranslatedMessage(9332, "Contour lines options"), Functions.GetTranslatedMessage(9335, "Contour interval:"))
         {
+        }
+
+        /// <summary>
+        /// The form for the number that section/entry keeps in the settings file.
+        /// </summary>
+        protected frmContourLinesOptions(object layers, object textStyles, string currentLayer, string currentStyle, string section, string entry, double value, string title, string valueLabel)
+        {
+            m_section = section;
+            m_entry = entry;
             InitializeComponent();
+            ntxbValue.DoubleValue = value;
             FillList(cboLayer, layers, currentLayer);
             FillList(cboTextStyle, textStyles, currentStyle);
-            Text = Functions.GetTranslatedMessage(9332, "Contour lines options");
+            Text = title;
             lblLayer.Text = Functions.GetTranslatedMessage(9333, "Layer:");
             lblTextStyle.Text = Functions.GetTranslatedMessage(9334, "Text style:");
-            lblInterval.Text = Functions.GetTranslatedMessage(9335, "Contour interval:");
+            lblValue.Text = valueLabel;
             btnAccept.Text = Functions.GetTranslatedMessage(5, "OK");
             btnCancel.Text = Functions.GetTranslatedMessage(6, "Cancel");
             RestoreSettings();
@@ -76,9 +90,9 @@ namespace SOLLAVO
             try
             {
                 AMS.Profile.Xml p = new AMS.Profile.Xml(Functions.GetAppPath() + Interface._settingsFile);
-                p.SetValue("ContourLines", "Layer", cboLayer.Text);
-                p.SetValue("ContourLines", "TextStyle", cboTextStyle.Text);
-                p.SetValue("ContourLines", "Interval", ntxbInterval.DoubleValue);
+                p.SetValue(m_section, "Layer", cboLayer.Text);
+                p.SetValue(m_section, "TextStyle", cboTextStyle.Text);
+                p.SetValue(m_section, m_entry, ntxbValue.DoubleValue);
             }
             catch { }
         }
@@ -90,18 +104,18 @@ namespace SOLLAVO
                 AMS.Profile.Xml p = new AMS.Profile.Xml(Functions.GetAppPath() + Interface._settingsFile);
                 // The number is read first: with no saved settings it throws and the host's
                 // current layer and style stay.
-                ntxbInterval.DoubleValue = double.Parse((string)p.GetValue("ContourLines", "Interval"), Interface._cInfoEnUS);
-                cboLayer.Text = (string)p.GetValue("ContourLines", "Layer");
-                cboTextStyle.Text = (string)p.GetValue("ContourLines", "TextStyle");
+                ntxbValue.DoubleValue = double.Parse((string)p.GetValue(m_section, m_entry), Interface._cInfoEnUS);
+                cboLayer.Text = (string)p.GetValue(m_section, "Layer");
+                cboTextStyle.Text = (string)p.GetValue(m_section, "TextStyle");
             }
             catch { }
         }
 
         private void btnAccept_Click(object sender, EventArgs e)
         {
-            if (!ntxbInterval.Validate())
+            if (!ntxbValue.Validate())
             {
-                ntxbInterval.Focus();
+                ntxbValue.Focus();
                 return;
             }
             if (cboLayer.Text.Trim().Length == 0)
@@ -110,7 +124,7 @@ namespace SOLLAVO
                 cboLayer.Focus();
                 return;
             }
-            _lispString = "(list " + LispQuote(cboLayer.Text) + " " + LispQuote(cboTextStyle.Text) + " " + ntxbInterval.DoubleValue.ToString(Interface._cInfoEnUS) + ")";
+            _lispString = "(list " + LispQuote(cboLayer.Text) + " " + LispQuote(cboTextStyle.Text) + " " + ntxbValue.DoubleValue.ToString(Interface._cInfoEnUS) + ")";
             SaveSettings();
             DialogResult = DialogResult.OK;
             Close();
@@ -122,8 +136,8 @@ namespace SOLLAVO
             this.cboLayer = new ComboBox();
             this.lblTextStyle = new Label();
             this.cboTextStyle = new ComboBox();
-            this.lblInterval = new Label();
-            this.ntxbInterval = new AcNumericFBox();
+            this.lblValue = new Label();
+            this.ntxbValue = new AcNumericFBox();
             this.btnAccept = new Button();
             this.btnCancel = new Button();
             this.SuspendLayout();
@@ -159,23 +173,22 @@ namespace SOLLAVO
             this.cboTextStyle.Sorted = true;
             this.cboTextStyle.TabIndex = 3;
             // 
-            // lblInterval
+            // lblValue
             // 
-            this.lblInterval.Location = new Point(14, 77);
-            this.lblInterval.Name = "lblInterval";
-            this.lblInterval.Size = new Size(110, 18);
-            this.lblInterval.TabIndex = 4;
+            this.lblValue.Location = new Point(14, 77);
+            this.lblValue.Name = "lblValue";
+            this.lblValue.Size = new Size(110, 18);
+            this.lblValue.TabIndex = 4;
             // 
-            // ntxbInterval
+            // ntxbValue
             // 
-            this.ntxbInterval.AllowNegative = false;
-            this.ntxbInterval.AllowZero = false;
-            this.ntxbInterval.DecimalPlaces = 3;
-            this.ntxbInterval.DoubleValue = 1.0;
-            this.ntxbInterval.Location = new Point(130, 74);
-            this.ntxbInterval.Name = "ntxbInterval";
-            this.ntxbInterval.Size = new Size(100, 20);
-            this.ntxbInterval.TabIndex = 5;
+            this.ntxbValue.AllowNegative = false;
+            this.ntxbValue.AllowZero = false;
+            this.ntxbValue.DecimalPlaces = 3;
+            this.ntxbValue.Location = new Point(130, 74);
+            this.ntxbValue.Name = "ntxbValue";
+            this.ntxbValue.Size = new Size(100, 20);
+            this.ntxbValue.TabIndex = 5;
             // 
             // btnAccept
             // 
@@ -204,14 +217,14 @@ namespace SOLLAVO
             this.Controls.Add(this.cboLayer);
             this.Controls.Add(this.lblTextStyle);
             this.Controls.Add(this.cboTextStyle);
-            this.Controls.Add(this.lblInterval);
-            this.Controls.Add(this.ntxbInterval);
+            this.Controls.Add(this.lblValue);
+            this.Controls.Add(this.ntxbValue);
             this.Controls.Add(this.btnAccept);
             this.Controls.Add(this.btnCancel);
             this.FormBorderStyle = FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
-            this.Name = "frmContourLinesOptions";
+            this.Name = GetType().Name;
             this.ShowInTaskbar = false;
             this.StartPosition = FormStartPosition.CenterScreen;
             this.ResumeLayout(false);

@@ -27,7 +27,10 @@ namespace SOLLAVO.Tests
 
         static T Get<T>(object form, string field)
         {
-            return (T)form.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(form);
+            Type t = form.GetType();
+            while (t.GetField(field, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance) == null)
+                t = t.BaseType;
+            return (T)t.GetField(field, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(form);
         }
 
         /// <summary>Fills the dialog T once it is shown and presses its button; a failure is kept and the dialog closed.</summary>
@@ -305,14 +308,14 @@ namespace SOLLAVO.Tests
             {
                 Get<ComboBox>(f, "cboLayer").Text = "Notes";
                 Get<ComboBox>(f, "cboTextStyle").Text = "Simplex";
-                Get<AcNumericFBox>(f, "ntxbInterval").Text = "2.5";
+                Get<AcNumericFBox>(f, "ntxbValue").Text = "2.5";
             });
             Assert.Equal("(list \"Notes\" \"Simplex\" 2.5)", m_ce.CE_ContourLinesOptions(Layers, Styles, "Ground", "Mono", -1));
             Accept<frmContourLabelsOptions>(f =>
             {
                 Get<ComboBox>(f, "cboLayer").Text = "Ground";
                 Get<ComboBox>(f, "cboTextStyle").Text = "Mono";
-                Get<AcNumericFBox>(f, "ntxbTextHeight").Text = "0.35";
+                Get<AcNumericFBox>(f, "ntxbValue").Text = "0.35";
             });
             Assert.Equal("(list \"Ground\" \"Mono\" 0.35)", m_ce.CE_ContourLabelsOptions(Layers, Styles, "Ground", "Mono"));
             Accept<frmSlopeAnalysisOptions>(f =>
