@@ -61,6 +61,14 @@ namespace SOLLAVO
 
         private void btnSelectGrid_Click(object sender, EventArgs e)
         {
+            PickGrid(this, txbEPSG);
+        }
+
+        /// <summary>
+        /// Opens the grid picker on the code in txbEPSG and writes the chosen code back on OK.
+        /// </summary>
+        internal static void PickGrid(Form owner, TextBox txbEPSG)
+        {
             try
             {
                 using (frmSelectCoordSyst frm = new frmSelectCoordSyst())
@@ -68,13 +76,13 @@ namespace SOLLAVO
                     double epsg;
                     if (ctrlGeoRefDWG.ParseNumber(txbEPSG.Text, out epsg))
                         frm.EPSG = (int)epsg;
-                    if (frm.ShowDialog(this) == DialogResult.OK)
+                    if (frm.ShowDialog(owner) == DialogResult.OK)
                         txbEPSG.Text = frm.EPSG.ToString(Interface._cInfoEnUS);
                 }
             }
             catch (Exception err)
             {
-                MessageBox.Show(this, err.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(owner, err.Message, owner.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
 

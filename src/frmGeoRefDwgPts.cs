@@ -154,21 +154,7 @@ namespace SOLLAVO
 
         private void btnSelectGrid_Click(object sender, EventArgs e)
         {
-            try
-            {
-                using (frmSelectCoordSyst frm = new frmSelectCoordSyst())
-                {
-                    double epsg;
-                    if (ctrlGeoRefDWG.ParseNumber(txbEPSG.Text, out epsg))
-                        frm.EPSG = (int)epsg;
-                    if (frm.ShowDialog(this) == DialogResult.OK)
-                        txbEPSG.Text = frm.EPSG.ToString(Interface._cInfoEnUS);
-                }
-            }
-            catch (Exception err)
-            {
-                MessageBox.Show(this, err.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-            }
+            frmGeoRefDWGCoord.PickGrid(this, txbEPSG);
         }
 
         private void Input_Changed(object sender, EventArgs e)
