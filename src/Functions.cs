@@ -253,8 +253,8 @@ namespace SOLLAVO
         public const string pmiconkey_general = "PMIconsGeneral";
         public const string pmiconkey_gepmlib = "PMIconsViewer";
         public const string pmiconkey_custom = "PMIconsCustom";
-        public const string strCustomIconListFName = "Assets\\CustomPMIcons.txt";
-        public const string strCustomPMIconsFolder = "Assets\\CustomPMIcons\\";
+        public static readonly string strCustomIconListFName = Path.Combine("Assets", "CustomPMIcons.txt");
+        public static readonly string strCustomPMIconsFolder = Path.Combine("Assets", "CustomPMIcons") + Path.DirectorySeparatorChar;
 
         public static class eFCSMessages
         {

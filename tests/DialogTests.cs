@@ -171,6 +171,10 @@ namespace SOLLAVO.Tests
         [Fact]
         public void ExportObjectsOptionsWithAViewerIconAndADefinedPointColour()
         {
+            string icon = Path.Combine(Path.GetTempPath(), "pin" + Guid.NewGuid().ToString("N") + ".png");
+            new System.Drawing.Bitmap(16, 16).Save(icon);
+            string list = Functions.GetAppPath() + CADConstants.strCustomIconListFName, listed = File.ReadAllText(list);
+            bool reopenedWithIt = false;
             Accept<frmExportObjectsToGEOptions>(f =>
             {
                 Get<CheckBox>(f, "chkFillPolygon").Checked = true;
@@ -179,7 +183,20 @@ namespace SOLLAVO.Tests
                 foreach (string chk in new[] { "chkIncludeLines", "chkIncludeArcs", "chkIncludeCircles", "chkIncludePoints" })
                     Get<CheckBox>(f, chk).Checked = true;
                 Get<TabControl>(f, "tabControl1").SelectedIndex = 1;
-                Accept<frmPlaceMarkIconPicker>(p => Get<ComboBox>(p, "cboPMIconLibrary").SelectedIndex = 1);
+                // A custom icon added and accepted is listed when the picker opens again.
+                Accept<frmPlaceMarkIconPicker>(p =>
+                {
+                    Get<ComboBox>(p, "cboPMIconLibrary").SelectedIndex = 2;
+                    Accept<frmSelectCustomPMIcon>(c => Get<TextBox>(c, "txbFileName").Text = icon);
+                    Get<Button>(p, "btnAddCustomPMIcon").PerformClick();
+                });
+                Get<Button>(f, "btnSelectPointIcon").PerformClick();
+                Accept<frmPlaceMarkIconPicker>(p =>
+                {
+                    Get<ComboBox>(p, "cboPMIconLibrary").SelectedIndex = 2;
+                    reopenedWithIt = Get<ItemPanel>(p, "itemPanelPMIcon").GetItem(Path.GetFileName(icon)) != null;
+                    Get<ComboBox>(p, "cboPMIconLibrary").SelectedIndex = 1;
+                });
                 Get<Button>(f, "btnSelectPointIcon").PerformClick();
                 Accept<frmSelectObjectColor>(c => Get<RadioButton>(c, "rbtnDefined").Checked = true);
                 Get<Button>(f, "btnDefinePointColor").PerformClick();
@@ -191,6 +208,9 @@ namespace SOLLAVO.Tests
             Assert.Contains("/Assets/EGPlacemarkIcons/placemark", lisp);
             Assert.Contains("\"Parcels\" T T T T 2 ", lisp);
             Assert.Equal("PMIconsViewer", new AMS.Profile.Xml(Functions.GetAppPath() + "ZalbeZo.xml").GetValue("ExportObjectsToGE", "_iconKey"));
+            Assert.True(reopenedWithIt);
+            File.WriteAllText(list, listed);
+            File.Delete(Functions.GetAppPath() + CADConstants.strCustomPMIconsFolder + Path.GetFileName(icon));
         }
 
         [Fact]
