@@ -93,6 +93,9 @@ namespace SOLLAVO
 
         private bool CreateGEApp()
         {
+            // A viewer whose window was closed never initializes again: let it go and start anew.
+            if (!IsInitialized())
+                CE_DeInitGE();
             if (m_geApp == null)
             {
                 try

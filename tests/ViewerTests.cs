@@ -69,6 +69,9 @@ namespace SOLLAVO.Tests
             string folder = (string)Registry.CurrentUser.OpenSubKey("SOFTWARE\\Google\\Google Earth Pro").GetValue("InstallLocation");
             Assert.Equal(Path.Combine(TestSupport.Dir, "myplaces.kml"), folder + "myplaces.kml");
             Assert.Contains("<name>Peak</name>", File.ReadAllText(folder + "myplaces.kml"));
+            // Closed by the user, the viewer starts anew at the next call.
+            Viewer.Current.MainWindow.Close();
+            Init();
         }
 
         [Fact]
