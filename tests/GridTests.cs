@@ -74,6 +74,11 @@ namespace SOLLAVO.Tests
             Near(new[] { 263553.9739, 4987329.5045, 736408.9680, 4988329.4273 }, m_ce.CE_PMinMaxUTMCoords(500000, 4982950.4, 501000, 4983950.4), 0.01);
             m_ce.CE_SetGeoRefParams(new double[] { 0, 0, 0, 1, 27700 });
             Assert.Equal(new double[] { 530000, 180000, 531000, 181000 }, m_ce.CE_PMinMaxUTMCoords(530000, 180000, 531000, 181000));
+            // A geographic drawing grid: its coordinates are longitude and latitude, the window 6 degrees wide.
+            m_ce.CE_SetGeoRefParams(new double[] { 0, 0, 0, 1, 4326 });
+            Near(new[] { 2.35, 48.85 }, m_ce.CE_WGS84toUTM(2.35, 48.85, false), 1e-9);
+            Near(new[] { 2.4, 48.9 }, m_ce.CE_UTMtoWGS84Array(2.4, 48.9, false), 1e-9);
+            Near(new[] { -3, 48.85, 3, 48.9 }, m_ce.CE_PMinMaxUTMCoords(2.35, 48.85, 2.4, 48.9), 1e-9);
         }
 
         [Fact]

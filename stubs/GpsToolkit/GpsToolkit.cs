@@ -112,8 +112,9 @@ namespace GpsToolkit
     }
 
     /// <summary>
-    /// One point and its conversion between two grids. A geographic grid reads and writes
-    /// Latitude/Longitude (degrees), a projected one Easting/Northing (in its units).
+    /// One point and its conversion between two grids: Latitude/Longitude (degrees) and
+    /// Easting/Northing (in the grid's units) are one point, so a geographic grid's Easting/Northing
+    /// carry its longitude/latitude.
     /// </summary>
     public class GpsProjection
     {
@@ -124,8 +125,8 @@ namespace GpsToolkit
         public string RegistrationCode { get; set; }
         public double Latitude { get; set; }
         public double Longitude { get; set; }
-        public double Easting { get; set; }
-        public double Northing { get; set; }
+        public double Easting { get => Longitude; set => Longitude = value; }
+        public double Northing { get => Latitude; set => Latitude = value; }
 
         /// <summary>Converts the point held in the properties from grid 'from' to grid 'to' (both GpsGridParameters).</summary>
         public void TransformGrid(ref object from, ref object to)
@@ -142,21 +143,12 @@ namespace GpsToolkit
                 m_from = src;
                 m_to = dst;
             }
-            bool geoIn = src is GeographicCoordinateSystem;
-            double x = geoIn ? Longitude : Easting, y = geoIn ? Latitude : Northing;
+            double x = Easting, y = Northing;
             // The ref overload: the tuple one does not bind where the test host loads its own
             // System.ValueTuple.
             m_transform.Transform(ref x, ref y);
-            if (dst is GeographicCoordinateSystem)
-            {
-                Longitude = x;
-                Latitude = y;
-            }
-            else
-            {
-                Easting = x;
-                Northing = y;
-            }
+            Easting = x;
+            Northing = y;
         }
     }
 }
