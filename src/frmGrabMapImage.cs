@@ -221,10 +221,11 @@ namespace SOLLAVO
                     }
                     else
                     {
-                        // The relative path is computed against the drawing folder; only a result
-                        // that passes the check below is sent as the image location.
+                        // The relative path is computed against the drawing folder; only a file in
+                        // that folder or a child folder is sent as the image location. A path that
+                        // leaves the folder, or cannot be made relative (another drive), is refused.
                         string dwgDirTemp = Functions.GetRelativePath(fileName, m_dwgPath);
-                        if (!dwgDirTemp.Equals(System.IO.Path.GetFileName(fileName), StringComparison.OrdinalIgnoreCase) && !dwgDirTemp.StartsWith(@"..\"))
+                        if (dwgDirTemp.StartsWith(@"..\") || dwgDirTemp == fileName)
                         {
                             MessageBox.Show(Functions.GetTranslatedMessage(799, "Relative path not valid. Please either save document (if it is not saved) or select a child folder of the drawing as location of output file or select a different path type."),
                                             Functions._appTitle,

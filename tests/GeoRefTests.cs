@@ -47,18 +47,19 @@ namespace SOLLAVO.Tests
         /// Types the file into the next open or save dialog and accepts it. The dialog starts in
         /// the folder it remembers or, when that is gone, in the desktop folder, which must exist.
         /// </summary>
-        void AnswerFileDialog(string file)
+        void AnswerFileDialog(string file, Action then = null)
         {
             Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
             When<Form>(f =>
             {
                 if (f.GetType().Name != "DialogForm")
                 {
-                    AnswerFileDialog(file);
+                    AnswerFileDialog(file, then);
                     return;
                 }
                 TestSupport.Descendants(f).OfType<ComboBox>().Where(c => c.GetType() == typeof(ComboBox)).OrderBy(c => c.Top).First().Text = file;
                 TestSupport.Descendants(f).OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
+                then?.Invoke();
             });
         }
 
@@ -382,20 +383,27 @@ namespace SOLLAVO.Tests
             TestSupport.StartServers();
             NewMapWindow();
             string dir = Path.Combine(Path.GetTempPath(), "sollavo-grab-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(Path.Combine(dir, "dwg"));
-            string img = Path.Combine(dir, "site.png");
+            Directory.CreateDirectory(Path.Combine(dir, "dwg", "sub"));
+            string img = Path.Combine(dir, "dwg", "sub", "site.png"), refused = null;
             When<frmGrabMapImage>(g =>
             {
                 When<frmGeoRefDWG>(m => Press(m, "btnAccept"));
                 Press(g, "btnGeolocatePoly");
                 Named<RadioButton>(g, "rbtnRelativePath").Checked = true;
                 Named<RadioButton>(g, "rbtnImageCaptureColor").Checked = true;
-                AnswerFileDialog(img);
+                // Outside the drawing folder: refused, and the save dialog asks again.
+                AnswerFileDialog(Path.Combine(dir, "site.png"), () => When<Form>(m =>
+                {
+                    refused = m.GetType().Name;
+                    TestSupport.Click(m, "OK");
+                    AnswerFileDialog(img);
+                }));
                 Press(g, "btnAccept");
             });
             string lisp = m_ce.CE_GrabGeoImage(Path.Combine(dir, "dwg", "site.dwg"), -1);
             Assert.Null(m_failure);
-            Assert.StartsWith("(progn (GBGetMapImg \"" + img.Replace('\\', '/') + "\" \"../site.png\" 1 ", lisp);
+            Assert.StartsWith("(progn (GBGetMapImg \"" + img.Replace('\\', '/') + "\" \"sub/site.png\" 1 ", lisp);
+            Assert.Equal("MessageBoxForm", refused);
             Assert.Contains(" \"PNG\" ", lisp);
 
             double[] z17 = m_ce.CE_GetPolygonImage(17, img, 0, "PNG", 5);
