@@ -539,7 +539,7 @@ namespace SOLLAVO
             if (convertToGrayScale == 1)
                 MapPixels(bmpFinal, argb => ConvertColor(argb, ColorConversion.GrayScale));
             if (watermark)
-                Functions.TextWaterMark(bmpFinal, Functions.GetTranslatedMessage(501, "Evaluation version"));
+                Functions.TextWaterMark(bmpFinal, Functions.GetTranslatedMessage(501, (string)A.c70fc0dafe510d05d670ec1ec5f20e7bd.c68315257dd015e72e833242b15296989((int)10375)));
             bmpFinal.Save(fileName, GetImageFormat(imageFormat));
             ProcessEnhancedImage(enhanceImage, fileName, imageFormat, zoomLevel, ref bmpFinal, ref imgdat);
             bmpFinal.Dispose();

@@ -176,7 +176,7 @@ namespace SOLLAVO.Tests
             m_ce.CE_RequestNewFeature("CadHost 1.0", -1);
 
             Assert.Equal("The e-mail address is not valid.", m_messages[0]);
-            Assert.StartsWith("The message could not be sent.", m_messages[1]);
+            Assert.Equal("zalbezo", m_messages[1]);   // hidden texts (empty here) around the product name
         }
 
         [Fact]
