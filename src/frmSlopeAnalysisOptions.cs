@@ -1,9 +1,9 @@
 /*
  * Options of the host's slope-analysis command (CE_SlopeAnalysisOptions): the layer and text style
  * of the result and the slope ranges, typed as increasing limits in percent ("0 5 10 15" gives the
- * ranges 0-5, 5-10 and 10-15). The last accepted values are restored from the settings file and
- * saved again on OK, which builds LispString = (list "layer" "style" (list 0 5 10 15)). Cancel
- * leaves LispString empty.
+ * ranges 0-5, 5-10 and 10-15), which a RangeBar beside them shows as they are typed. The last
+ * accepted values are restored from the settings file and saved again on OK, which builds
+ * LispString = (list "layer" "style" (list 0 5 10 15)). Cancel leaves LispString empty.
  */
 using System;
 using System.Collections.Generic;
@@ -21,9 +21,11 @@ namespace SOLLAVO
         private ComboBox cboTextStyle;
         private Label lblRanges;
         private TextBox txbRanges;
+        private RangeBar barRanges;
         private Button btnAccept;
         private Button btnCancel;
         private string _lispString = "";
+        private static readonly Color[] m_rangeColors = { Color.LimeGreen, Color.Yellow, Color.Orange, Color.Red, Color.DarkRed };
 
         public frmSlopeAnalysisOptions(object layers, object textStyles, string currentLayer, string currentStyle)
         {
@@ -37,6 +39,7 @@ namespace SOLLAVO
             btnAccept.Text = Functions.GetTranslatedMessage(5, "OK");
             btnCancel.Text = Functions.GetTranslatedMessage(6, "Cancel");
             RestoreSettings();
+            txbRanges_TextChanged(txbRanges, EventArgs.Empty);
         }
 
         public string LispString
@@ -62,6 +65,29 @@ namespace SOLLAVO
                 limits.Add(v);
             }
             return limits.Count >= 2 ? limits : null;
+        }
+
+        /// <summary>
+        /// One coloured range per pair of adjacent limits, then the bar's open top band, left
+        /// transparent, so that every limit is labelled; no bands while the limits do not parse.
+        /// </summary>
+        private void txbRanges_TextChanged(object sender, EventArgs e)
+        {
+            List<double> limits = ParseRanges();
+            barRanges.Items.Clear();
+            if (limits != null)
+            {
+                barRanges.Minimum = limits[0];
+                barRanges.Maximum = limits[limits.Count - 1];
+                for (int i = 0; i < limits.Count - 1; i++)
+                {
+                    RangeObject range = new RangeObject(limits[i], limits[i + 1]);
+                    range.RangeColor = m_rangeColors[i % m_rangeColors.Length];
+                    barRanges.Items.Add(range);
+                }
+                barRanges.InsertLastRange(Color.Transparent);
+            }
+            barRanges.UpdateRangeBar();
         }
 
         private void SaveSettings()
@@ -129,6 +155,7 @@ namespace SOLLAVO
             this.cboTextStyle = new ComboBox();
             this.lblRanges = new Label();
             this.txbRanges = new TextBox();
+            this.barRanges = new RangeBar();
             this.btnAccept = new Button();
             this.btnCancel = new Button();
             this.SuspendLayout();
@@ -178,6 +205,16 @@ namespace SOLLAVO
             this.txbRanges.Size = new Size(296, 20);
             this.txbRanges.TabIndex = 5;
             this.txbRanges.Text = "0 5 10 15 25 35";
+            this.txbRanges.TextChanged += new EventHandler(this.txbRanges_TextChanged);
+            // 
+            // barRanges
+            // 
+            this.barRanges.Location = new Point(326, 14);
+            this.barRanges.Name = "barRanges";
+            this.barRanges.RightMargin = 44;
+            this.barRanges.Size = new Size(84, 142);
+            this.barRanges.TabIndex = 8;
+            this.barRanges.TabStop = false;
             // 
             // btnAccept
             // 
@@ -201,7 +238,7 @@ namespace SOLLAVO
             // 
             this.AcceptButton = this.btnAccept;
             this.CancelButton = this.btnCancel;
-            this.ClientSize = new Size(326, 168);
+            this.ClientSize = new Size(424, 168);
             this.Controls.Add(this.lblLayer);
             this.Controls.Add(this.cboLayer);
             this.Controls.Add(this.lblTextStyle);
@@ -210,6 +247,7 @@ namespace SOLLAVO
             this.Controls.Add(this.txbRanges);
             this.Controls.Add(this.btnAccept);
             this.Controls.Add(this.btnCancel);
+            this.Controls.Add(this.barRanges);
             this.FormBorderStyle = FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
