@@ -323,6 +323,11 @@ namespace SOLLAVO.Tests
                 Get<ComboBox>(f, "cboLayer").Text = "Notes";
                 Get<ComboBox>(f, "cboTextStyle").Text = "Mono";
                 Get<TextBox>(f, "txbRanges").Text = "0 2 8 20";
+                // One range per interval, then the bar's open top band, left transparent.
+                RangesCol items = f.Controls.OfType<RangeBar>().Single().Items;
+                Assert.Equal(new[] { 0.0, 2, 8, 20 }, items.Cast<RangeObject>().Select(r => r.Start));
+                Assert.Equal(new[] { 2.0, 8, 20 }, items.Cast<RangeObject>().Take(3).Select(r => r.End));
+                Assert.Equal(System.Drawing.Color.Transparent, items[3].RangeColor);
             });
             Assert.Equal("(list \"Notes\" \"Mono\" (list 0 2 8 20))", m_ce.CE_SlopeAnalysisOptions(Layers, Styles, "Ground", "Mono", -1));
             Accept<frmImportObjectsFromGEOptions>(f =>
