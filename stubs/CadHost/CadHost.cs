@@ -10,12 +10,14 @@
  */
 using System;
 using System.Collections;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Text.RegularExpressions;
+using System.Threading;
 using System.Windows.Forms;
 using Microsoft.VisualBasic;
 
@@ -38,9 +40,14 @@ namespace CadHost
             IntPtr h = m_mainWindow.Handle;
             object addin = Interaction.CreateObject("SOLLAVO.Interface");
             TextReader input = args.Length > 0 ? new StreamReader(args[0]) : Console.In;
-            string line;
-            while ((line = input.ReadLine()) != null)
+            // A CAD program's window thread handles window messages while it waits for the next command.
+            var lines = new BlockingCollection<string>();
+            new Thread(() => { string l; while ((l = input.ReadLine()) != null) lines.Add(l); lines.CompleteAdding(); }) { IsBackground = true }.Start();
+            while (!lines.IsCompleted)
             {
+                Application.DoEvents();
+                if (!lines.TryTake(out string line, 20))
+                    continue;
                 line = line.Trim();
                 if (line.Length == 0 || line.StartsWith("#"))
                     continue;
