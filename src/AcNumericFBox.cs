@@ -193,6 +193,7 @@ namespace SOLLAVO
 
             if (!Double.TryParse(Expression, NumberStyles.Number, Interface._cInfoEnUS.NumberFormat, out retNum))
             {
+                retNum = double.NaN;
                 string strTemp = Expression;
                 string[] strArray = strTemp.Split(new Char[] { ' ', '/', '-' });
 
@@ -231,6 +232,7 @@ namespace SOLLAVO
                     if (strSep != "-") return false;
                 }
 
+                if (denominator == 0) return false;
                 retNum = (double)integerNum + ((double)numerator / (double)denominator);
             }
 

@@ -89,6 +89,10 @@ namespace SOLLAVO.Tests
                 Get<ComboBox>(f, "cboProfileNameTxStyle").Text = "Simplex";
                 Get<RadioButton>(f, "rbtnProfileAnnotationTxRight").Checked = true;
                 AcNumericFBox size = Get<AcNumericFBox>(f, "ntxbProfileNameTxSize");
+                // A fraction over zero is refused with a warning, not taken as infinity.
+                size.Text = "1-0";
+                TestSupport.WhenShown<Form>(mb => TestSupport.Click(mb, "OK"));
+                Assert.False(size.Validate());
                 size.DoubleValue = 0.5;
                 // Leaving the box twice validates its text twice.
                 size.Validate();
