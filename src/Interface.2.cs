@@ -155,6 +155,8 @@ namespace SOLLAVO
 
                         // A result of 0 ends the method with false before the result is reloaded,
                         // saved or logged.
+                        try
+                        {
                         int error = (int)EnhanceDeepImageAI(finalfile, finalfile, zoomLevel, imageToken);
                         if (error == 0)
                         {
@@ -210,9 +212,13 @@ namespace SOLLAVO
                         // from a file keeps that file locked while it exists. The condition
                         // repeats the one that created the temporary file, so fileName itself is
                         // never deleted.
+                        }
+                        finally
+                        {
                         if (IsEvaluationDemo() || (imageFormat != (string)A.c70fc0dafe510d05d670ec1ec5f20e7bd.c68315257dd015e72e833242b15296989((int)10417) && imageFormat != (string)A.c70fc0dafe510d05d670ec1ec5f20e7bd.c68315257dd015e72e833242b15296989((int)16187)))
                         {
                             System.IO.File.Delete(finalfile);
+                        }
                         }
 
                         //log enhanced images!
@@ -292,6 +298,7 @@ namespace SOLLAVO
                 return false;
             }
             object o = ck.GetValue((string)A.c70fc0dafe510d05d670ec1ec5f20e7bd.c68315257dd015e72e833242b15296989((int)12209));
+            ck.Close();
 
             if (o != null && (int)o == 1)
             {
