@@ -980,7 +980,10 @@ namespace SOLLAVO
                 // current mode.
                 if (OpenGLMode())
                 {
-                    if (System.Windows.Forms.MessageBox.Show(new Form { TopMost = true }, Functions.GetTranslatedMessage(847, @"GoogleEarth is running OpenGL rendering mode. To import a map image from GoogleEarth, the rendering mode has to be changed to OpenGLless. Do you want to continue?"), "ZALBEZO", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
+                    System.Windows.Forms.DialogResult geModeAnswer;
+                    using (Form topOwner = new Form { TopMost = true })
+                        geModeAnswer = System.Windows.Forms.MessageBox.Show(topOwner, Functions.GetTranslatedMessage(847, @"GoogleEarth is running OpenGL rendering mode. To import a map image from GoogleEarth, the rendering mode has to be changed to OpenGLless. Do you want to continue?"), "ZALBEZO", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question);
+                    if (geModeAnswer == System.Windows.Forms.DialogResult.Yes)
                     {
                         RegistryKey rkey = Registry.CurrentUser.OpenSubKey("Software\\Google\\Google Earth Plus\\Preferences", true);
                         if (rkey == null) 
@@ -1021,7 +1024,7 @@ namespace SOLLAVO
             else
             {
                 // The map path returns null before CE_SetGeoRefDWGFrm has run.
-                if (m_frmGeoRefDWG == null)
+                if (m_frmGeoRefDWG == null || m_frmGeoRefDWG.IsDisposed)
                     return null;
 
                 double[] pRect = m_frmGeoRefDWG.GetPolygonImage(zoomLevel, fileName, convertToGrayScale, imageFormat, marginPercent, waitSeconds, skewImage, enhImage);
@@ -1037,7 +1040,7 @@ namespace SOLLAVO
         /// </summary>
         public int CE_SetProviderImageMode(int serviceProvider, int imageMode)
         {
-            if (m_frmGeoRefDWG == null)
+            if (m_frmGeoRefDWG == null || m_frmGeoRefDWG.IsDisposed)
                 return 0;
 
             ServiceProvider provider;
