@@ -170,12 +170,12 @@ namespace SOLLAVO
                 MessageBox.Show(Functions.GetTranslatedMessage(524, "Please enter valid numeric value"), Functions.GetTranslatedMessage(525, "Wrong Input"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 isValid = false;
             }
-            else if (!AllowZero && double.Parse(this.Text, Interface._cInfoEnUS) == 0)
+            else if (!AllowZero && double.Parse(this.Text, NumberStyles.Number, Interface._cInfoEnUS) == 0)
             {
                 MessageBox.Show(Functions.GetTranslatedMessage(522, "Please enter a non-zero numeric value"), Functions.GetTranslatedMessage(525, "Wrong Input"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 isValid = false;
             }
-            else if (!AllowNegative && double.Parse(this.Text, Interface._cInfoEnUS) < 0)
+            else if (!AllowNegative && double.Parse(this.Text, NumberStyles.Number, Interface._cInfoEnUS) < 0)
             {
                 MessageBox.Show(Functions.GetTranslatedMessage(523, "Please enter a positive numeric value"), Functions.GetTranslatedMessage(525, "Wrong Input"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 isValid = false;
