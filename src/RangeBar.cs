@@ -63,7 +63,10 @@ namespace SOLLAVO
             // Font height in pixels, points times horizontal dpi over 72: 8.25 pt at 96 dpi gives
             // 11. It is the blank margin below and above the scaled bar and the offset used to
             // place labels.
-            priv_FontSize = (int)((Font.SizeInPoints * CreateGraphics().DpiX) / 72);
+            using (Graphics g = CreateGraphics())
+            {
+                priv_FontSize = (int)((Font.SizeInPoints * g.DpiX) / 72);
+            }
         }
 
         [Category("Range")]
@@ -154,10 +157,10 @@ namespace SOLLAVO
                 // Builds a fixed-point pattern: 2 gives "0.00", so a boundary of 12.5 is labelled
                 // 12.50; 0 gives "0", which rounds labels to whole numbers.
                 priv_Format = "0";
-                if (value > 0)
+                if (priv_DecimalPlaces > 0)
                 {
                     priv_Format += ".";
-                    for (int i = 0; i < value; i++)
+                    for (int i = 0; i < priv_DecimalPlaces; i++)
                     {
                         priv_Format += "0";
                     }
@@ -241,6 +244,7 @@ namespace SOLLAVO
         {
             Rectangle rect;
             bool isFirst = true;
+            Brush textBrush = new SolidBrush(ForeColor);
             // Draws ranges in collection order, which is bottom to top on screen.
             for (int j = 0; j < priv_RangeCol.Count; j++)
             {
@@ -252,6 +256,7 @@ namespace SOLLAVO
                 // is filled from row 46 to row 72.
                 e.Graphics.FillRectangle(myColor, rect.X, Height - rect.Y - rect.Height,
                                             rect.Width, rect.Height);
+                myColor.Dispose();
                 // Draw the position annotations
                 if (j != priv_RangeCol.Count - 1)
                 {   //do not draw the top line
@@ -259,7 +264,7 @@ namespace SOLLAVO
                     // font height so it lines up with the boundary; the top band's End is never
                     // labelled.
                     e.Graphics.DrawString(Prefix + rg.End.ToString(priv_Format, Interface._cInfoEnUS) + Suffix, Font,
-                                            new SolidBrush(ForeColor), rect.X + rect.Width + priv_FontSize / 2,
+                                            textBrush, rect.X + rect.Width + priv_FontSize / 2,
                                             Height - rect.Y - rect.Height - priv_FontSize / 2);
                 }
                 // Only the lowest range also labels its Start at its bottom edge, since each
@@ -267,7 +272,7 @@ namespace SOLLAVO
                 if (isFirst)
                 {
                     e.Graphics.DrawString(Prefix + rg.Start.ToString(priv_Format, Interface._cInfoEnUS) + Suffix, Font,
-                                            new SolidBrush(ForeColor), rect.X + rect.Width + priv_FontSize / 2,
+                                            textBrush, rect.X + rect.Width + priv_FontSize / 2,
                                             Height - rect.Y - priv_FontSize / 2);
                     isFirst = false;
                 }
@@ -291,8 +296,10 @@ namespace SOLLAVO
                     myPoint[1] = new Point(rect.X + 1, Height - rect.Y - rect.Height + 1);
                     myPoint[2] = new Point(rect.X + 1, Height - rect.Y);
                     e.Graphics.DrawLines(selectedPen, myPoint);
+                    selectedPen.Dispose();
                 }
             }
+            textBrush.Dispose();
         }
         /// <summary>
         /// Fired by the collection editor's property grid, and once with null arguments when the
@@ -393,7 +400,7 @@ namespace SOLLAVO
             }
             // For the range just below the band, Maximum drops to the End of the range beneath it:
             // removing [30-50] from [0-10][10-30][30-50] plus band sets Maximum to 30.
-            if (this.SelectedIndex == priv_RangeCol.Count - 2)
+            if (this.SelectedIndex == priv_RangeCol.Count - 2 && this.SelectedIndex > 0)
             {
                 this.Maximum = priv_RangeCol[this.SelectedIndex - 1].End;
             }
@@ -409,8 +416,8 @@ namespace SOLLAVO
         }
 
         /// <summary>
-        /// Sets the band's Start to the End of the range below it and its End to (Maximum -
-        /// Minimum) / 0.9; with Minimum 0 and Maximum 100 the band ends at 111.11, filling the
+        /// Sets the band's Start to the End of the range below it and its End to Minimum +
+        /// (Maximum - Minimum) / 0.9; with Minimum 0 and Maximum 100 the band ends at 111.11, filling the
         /// space UpdateRectangle leaves above Maximum.
         /// </summary>
         private void ModifyLastRange()
@@ -420,7 +427,7 @@ namespace SOLLAVO
                 return;
             }
             priv_RangeCol[priv_RangeCol.Count - 1].Start = priv_RangeCol[priv_RangeCol.Count - 2].End;
-            priv_RangeCol[priv_RangeCol.Count - 1].End = (priv_MyRange.End - priv_MyRange.Start) / 0.9;
+            priv_RangeCol[priv_RangeCol.Count - 1].End = priv_MyRange.Start + (priv_MyRange.End - priv_MyRange.Start) / 0.9;
         }
 
         /// <summary>
@@ -439,7 +446,7 @@ namespace SOLLAVO
             else
             {
                 start = priv_RangeCol[priv_RangeCol.Count - 1].End;
-                end = (priv_MyRange.End - priv_MyRange.Start) / 0.9;
+                end = priv_MyRange.Start + (priv_MyRange.End - priv_MyRange.Start) / 0.9;
             }
             RangeObject myObject = new RangeObject(start, end);
             // Add raises ItemAdded, which already refreshes the rectangles before the colour is
@@ -539,6 +546,13 @@ namespace SOLLAVO
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                RangeColEditor.MyFormClosed -= new RangeColEditor.MyFormClosedEventHandler(RangeColEditor_MyFormClosed);
+                RangeColEditor.MyPropertyValueChanged -= new RangeColEditor.MyPropertyValueChangedEventHandler(RangeColEditor_MyPropertyValueChanged);
+                RangeColEditor.Add_Pressed -= new RangeColEditor.MyButtonAddEventHandler(RangeColEditor_Add_Pressed);
+                RangeColEditor.Remove_Pressed -= new RangeColEditor.MyButtonRemoveEventHandler(RangeColEditor_Remove_Pressed);
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
@@ -687,6 +701,7 @@ namespace SOLLAVO
         private double priv_scale;
         private Rectangle priv_rect;
         private int priv_fontSize;
+        private double priv_parentStart;
         private Color priv_RangeColor = Color.Red;
 
         /// <summary>
@@ -740,6 +755,7 @@ namespace SOLLAVO
         internal void UpdateRectangle(double ParentStart, double ParentEnd, int DisplayWidth, int DisplayHeight, int fontSize, int rightMargin)
         {
             priv_fontSize = fontSize;
+            priv_parentStart = ParentStart;
             // Maps the parent span onto 90% of the height less a font-height margin at each end:
             // height 83 and font 11 give 52.7 pixels, so for 0 to 100 the scale is 0.527 and a
             // range 0 to 50 gets rows 11 to 37.
@@ -754,10 +770,10 @@ namespace SOLLAVO
         {
             HitValue = 0;
             // TestValue is a bottom-up pixel row; both ends are inclusive and HitValue is the row
-            // divided by the scale.
+            // above the margin divided by the scale, offset by the parent start.
             if (TestValue >= priv_DisplayStart && TestValue <= priv_DisplayEnd)
             {
-                HitValue = TestValue / priv_scale;
+                HitValue = (TestValue - priv_fontSize) / priv_scale + priv_parentStart;
                 return true;
             }
             else

@@ -346,9 +346,12 @@ namespace SOLLAVO.Tests
             {
                 Get<ComboBox>(f, "cboLayer").Text = "Notes";
                 Get<ComboBox>(f, "cboTextStyle").Text = "Mono";
+                RangesCol items = f.Controls.OfType<RangeBar>().Single().Items;
+                // The open top band reaches as far above the last limit as the scale leaves room, from any first limit.
+                Get<TextBox>(f, "txbRanges").Text = "10 20";
+                Assert.Equal(10 + 10 / 0.9, items[1].End, 6);
                 Get<TextBox>(f, "txbRanges").Text = "0 2 8 20";
                 // One range per interval, then the bar's open top band, left transparent.
-                RangesCol items = f.Controls.OfType<RangeBar>().Single().Items;
                 Assert.Equal(new[] { 0.0, 2, 8, 20 }, items.Cast<RangeObject>().Select(r => r.Start));
                 Assert.Equal(new[] { 2.0, 8, 20 }, items.Cast<RangeObject>().Take(3).Select(r => r.End));
                 Assert.Equal(System.Drawing.Color.Transparent, items[3].RangeColor);
