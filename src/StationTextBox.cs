@@ -38,9 +38,9 @@ namespace SOLLAVO
             set
             {
                 // Only the upper bound is clamped.
-                if (value > 16)
+                if (value > 15)
                 {
-                    _decimalPlaces = 16;
+                    _decimalPlaces = 15;
                 }
                 else
                 {
@@ -101,7 +101,7 @@ namespace SOLLAVO
         public bool Validate()
         {
             double temp;
-            if (double.TryParse(this.Text, out temp) == false)
+            if (double.TryParse(this.Text, System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, Interface._cInfoEnUS, out temp) == false)
             {
                 MessageBox.Show(Functions.GetTranslatedMessage(526, "Value must be numeric."), Functions.GetTranslatedMessage(525, "Value needed"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 this.Select();
@@ -177,9 +177,12 @@ namespace SOLLAVO
             // Feet split at 100 with a two-digit remainder and metres at 1000 with three: 1234.5
             // in feet with two decimals gives 12 and 34.50, shown as 12+34.50, and in metres gives
             // 1+234.50.
-            main = System.Math.Round(_val, this._decimalPlaces) / mod;
-            subintegers = _val - ((int)main * mod);
-            this.Text = ((int)main).ToString(Interface._cInfoEnUS) + "+" + subintegers.ToString(format, Interface._cInfoEnUS);
+            double rounded = System.Math.Round(_val, this._decimalPlaces);
+            string sign = rounded < 0 ? "-" : "";
+            rounded = System.Math.Abs(rounded);
+            main = rounded / mod;
+            subintegers = rounded - ((int)main * mod);
+            this.Text = sign + ((int)main).ToString(Interface._cInfoEnUS) + "+" + subintegers.ToString(format, Interface._cInfoEnUS);
             // The station text is no typed input: without this Mono validates it on closing.
             _enterValidatingEvent = false;
         }
