@@ -186,8 +186,8 @@ namespace SOLLAVO
 
         private void btnHelp_Click(object sender, EventArgs e)
         {
-            // Opens the dialog's help topic by ID in the shared help namespace.
-            Help.ShowHelp(this, Functions._helpProv.HelpNamespace, HelpNavigator.TopicId, "dlgNSCrossSectionAnnotationOptions.htm");
+            // Opens the dialog's help topic by file name in the shared help namespace.
+            Help.ShowHelp(this, Functions._helpProv.HelpNamespace, HelpNavigator.Topic, "dlgNSCrossSectionAnnotationOptions.htm");
         }
 
         private void frmCrossSectionAnnotationOptions_Load(object sender, EventArgs e)
