@@ -58,7 +58,7 @@ namespace SOLLAVO
             // The offset text interval must be a whole multiple of the vertical line spacing. For
             // example, an interval of 20 with spacing 5 gives 20 % 5 = 0 and passes, while 22
             // leaves a remainder of 2 and stops here.
-            if (ntxbDistBetweenOffsetText.IntValue % ntxbVertLinesSpacing.IntValue != 0)
+            if (ntxbVertLinesSpacing.IntValue == 0 || ntxbDistBetweenOffsetText.IntValue % ntxbVertLinesSpacing.IntValue != 0)
             {
                 // The message joins the translated text, the fixed sentence, the spacing value and
                 // closeText.
@@ -74,7 +74,7 @@ namespace SOLLAVO
 
             // The elevation text interval must be a whole multiple of the horizontal line spacing.
             // For example, 9 with spacing 2 leaves a remainder of 1 and fails, while 10 passes.
-            if (ntxbDistBetweenElevationText.IntValue % ntxbHorzLinesSpacing.IntValue != 0)
+            if (ntxbHorzLinesSpacing.IntValue == 0 || ntxbDistBetweenElevationText.IntValue % ntxbHorzLinesSpacing.IntValue != 0)
             {
                 MessageBox.Show(this, Functions.GetTranslatedMessage(511, argstrProcName_14) + argstrMessage_15 + ntxbHorzLinesSpacing.IntValue.ToString() + closeText, captionText, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 tabControl1.SelectedTab = tabPage4;
@@ -136,7 +136,7 @@ namespace SOLLAVO
             _lispString += openText;
             // A scale pair is written as two numbers joined by separatorText and ended by
             // closeText. For example, 1 and 100 give "1 hScaleEquals 100) ".
-            _lispString = _lispString + openText + ntxbSectionHScale.DoubleValue.ToString() + separatorText + ntxbSectionHScaleEquals.DoubleValue.ToString() + closeText;
+            _lispString = _lispString + openSetqText + ntxbSectionHScale.DoubleValue.ToString() + separatorText + ntxbSectionHScaleEquals.DoubleValue.ToString() + closeText;
             _lispString = _lispString + openSetqText + ntxbSectionVScale.DoubleValue.ToString() + separatorText + ntxbSectionVScaleEquals.DoubleValue.ToString() + closeText;
             // The units radio picks trueText when Feet is checked, otherwise falseText.
             _lispString += rbtnSectionUnitsFeet.Checked == true ? trueText : falseText;

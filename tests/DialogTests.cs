@@ -117,7 +117,7 @@ namespace SOLLAVO.Tests
             });
             string lisp = m_ce.CE_DrawSectionOptions(Layers, Styles, "Ground", "Mono", -1);
             Assert.Null(m_failure);
-            Assert.StartsWith("(progn (progn 1 hScaleEquals 8) ", lisp);
+            Assert.StartsWith("(progn (setq vScale 1 hScaleEquals 8) ", lisp);
             Assert.Contains("(setq sectionLayer \"STA \")", lisp);
             Assert.Contains("(setq overwriteSections 1) ", lisp);
             Assert.Contains("(setq sectionGrid 0) ", lisp);
