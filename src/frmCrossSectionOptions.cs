@@ -65,8 +65,7 @@ namespace SOLLAVO
         private System.Windows.Forms.Label label13;
         /// <summary>
         /// One of six text-style drop-downs filled from the textStyles array. Its default selection
-        /// comes from a prefix search on the caller's current style, not an exact match, so it can
-        /// land on a longer name.
+        /// comes from an exact, case-insensitive search on the caller's current style name.
         /// </summary>
         private System.Windows.Forms.ComboBox cboStationTextStyle;
         private System.Windows.Forms.Label label12;
@@ -297,19 +296,19 @@ namespace SOLLAVO
 				cboElevOffsetTxStyle.Items.Add(s);
 				cboSectScaleTxStyle.Items.Add(s);
 			}
-			// FindString does a case-insensitive prefix search and returns the first item that
-			// starts with the given text, or -1 when none does. With styles {"Standard Bold",
-			// "Standard"} and currentStyle "Standard", it returns 0, so "Standard Bold" is chosen.
-			// With {"Standard", "Standard Bold"}, it also returns 0, which is "Standard".
+			// FindStringExact does a case-insensitive search and returns the first item whose text
+			// equals the given text, or -1 when none does. With styles {"Standard Bold",
+			// "Standard"} and currentStyle "Standard", it returns 1, so "Standard" is chosen.
+			// With {"Standard", "Standard Bold"}, it returns 0, which is also "Standard".
 			// Assigning -1 leaves the list with no selected item.
-			cboStationTextStyle.SelectedIndex = cboStationTextStyle.FindString(currentStyle);
+			cboStationTextStyle.SelectedIndex = cboStationTextStyle.FindStringExact(currentStyle);
 			// Each list is searched separately, but because all were filled from the same array in
 			// the same order, every search returns the same index.
-			cboElevationTextStyle.SelectedIndex = cboElevationTextStyle.FindString(currentStyle);
-			cboOffsetTextStyle.SelectedIndex = cboOffsetTextStyle.FindString(currentStyle);
-			cboStaLineTextStyle.SelectedIndex = cboStaLineTextStyle.FindString(currentStyle);
-			cboElevOffsetTxStyle.SelectedIndex = cboElevOffsetTxStyle.FindString(currentStyle);
-			cboSectScaleTxStyle.SelectedIndex = cboSectScaleTxStyle.FindString(currentStyle);
+			cboElevationTextStyle.SelectedIndex = cboElevationTextStyle.FindStringExact(currentStyle);
+			cboOffsetTextStyle.SelectedIndex = cboOffsetTextStyle.FindStringExact(currentStyle);
+			cboStaLineTextStyle.SelectedIndex = cboStaLineTextStyle.FindStringExact(currentStyle);
+			cboElevOffsetTxStyle.SelectedIndex = cboElevOffsetTxStyle.FindStringExact(currentStyle);
+			cboSectScaleTxStyle.SelectedIndex = cboSectScaleTxStyle.FindStringExact(currentStyle);
 			// Runs after every list has its items and default selection and before
 			// RestoreSettings, so whatever it changes on the controls is already in place when the
 			// saved settings are applied.
