@@ -97,10 +97,12 @@ namespace SOLLAVO
 				MessageBox.Show(this, Functions.GetTranslatedMessage(356, "The email address supplied is not valid."), Functions.GetTranslatedMessage(331, "Warning"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				return;
 			}
+			MailMessage message = null;
+			SmtpClient smtp = null;
 			try
 			{
-				MailMessage message = new MailMessage();
-				SmtpClient smtp = new SmtpClient("smtp.gmail.com");
+				message = new MailMessage();
+				smtp = new SmtpClient("smtp.gmail.com");
 				// The user's address is the sender only with notification ticked; otherwise a
 				// fixed no-reply address is built from the product resource name.
 				if (this.chkNotification.Checked)
@@ -124,6 +126,7 @@ namespace SOLLAVO
 				// Send is synchronous, so the dialog is unresponsive until the server accepts the
 				// message or the call throws.
 				smtp.Port = 587;
+				smtp.EnableSsl = true;
 				smtp.Credentials = new NetworkCredential("support@" + Resources.MAINPRODUCTLNAME + ".example", "<SMTP_PASSWORD>");
 				smtp.Send(message);
 				this.lblSendingError.Visible = false;
@@ -138,6 +141,17 @@ namespace SOLLAVO
 				// the user can retry.
 				this.lblSendingError.Visible = false;
 				MessageBox.Show(this, Functions.GetTranslatedMessage(357, "Failed to delivered the information. Please first visit our website https://") + "www." + Resources.MAINPRODUCTLNAME + ".example", Functions.GetTranslatedMessage(331, "Warning"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			}
+			finally
+			{
+				if (smtp != null)
+				{
+					smtp.Dispose();
+				}
+				if (message != null)
+				{
+					message.Dispose();
+				}
 			}
 		}
 
