@@ -208,8 +208,8 @@ namespace SOLLAVO
 			{
 				LispString += " \"\"";
 			}
-			// The format handler enables this check box only for PNG, but every colour-mode
-			// handler re-enables it whatever the format.
+			// The format handler and every colour-mode handler enable this check box only for
+			// PNG.
 			LispString += ((grpBackGColor.Enabled && chkMakeBackGColorTransparent.Enabled && chkMakeBackGColorTransparent.Checked) ? " \"Y\"" : " \"\"");
 			LispString = LispString + " \"" + EscapeLispText(txbImageName.Text) + "\"";
 			LispString = LispString + " \"" + EscapeLispText(txbImageDescription.Text) + "\"";
@@ -235,7 +235,7 @@ namespace SOLLAVO
 				rbtnChangeBackColor.Enabled = false;
 				pboxBackGColor.Enabled = false;
 				btnDefineBackGColor.Enabled = false;
-				chkMakeBackGColorTransparent.Enabled = true;
+				chkMakeBackGColorTransparent.Enabled = (cboImageFormat.Text == "PNG");
 			}
 		}
 
@@ -248,7 +248,7 @@ namespace SOLLAVO
 				rbtnChangeBackColor.Enabled = false;
 				pboxBackGColor.Enabled = false;
 				btnDefineBackGColor.Enabled = false;
-				chkMakeBackGColorTransparent.Enabled = true;
+				chkMakeBackGColorTransparent.Enabled = (cboImageFormat.Text == "PNG");
 			}
 		}
 
@@ -264,7 +264,7 @@ namespace SOLLAVO
 				rbtnChangeBackColor.Enabled = true;
 				pboxBackGColor.Enabled = true;
 				btnDefineBackGColor.Enabled = true;
-				chkMakeBackGColorTransparent.Enabled = true;
+				chkMakeBackGColorTransparent.Enabled = (cboImageFormat.Text == "PNG");
 			}
 		}
 
