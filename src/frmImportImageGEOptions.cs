@@ -196,7 +196,7 @@ namespace SOLLAVO
                         // warning below is shown and the dialog reopens.
                         string relativePath = Functions.GetRelativePath(fileName, m_dwgPath);
                         if (!relativePath.Equals(Path.GetFileName(fileName), StringComparison.OrdinalIgnoreCase) &&
-                            !relativePath.Substring(0, 2).Equals("..\\"))
+                            !relativePath.StartsWith("..\\"))
                         {
                             MessageBox.Show(Functions.GetTranslatedMessage(799, "The dwg and the image are not in the same directory. Choose a different name or location."), "ZALBEZO", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         }
@@ -232,7 +232,7 @@ namespace SOLLAVO
 			// ClipImage
 			LispString += chkClipImage.Checked ? " T" : " F";
 			// MaxSegLenghth
-			LispString += " " + ntxbMaxSegLength.DoubleValue.ToString();
+			LispString += " " + ntxbMaxSegLength.DoubleValue.ToString(Interface._cInfoEnUS);
 			// DeflectionAngle
 			LispString += " " + numDeflectionAngle.Value.ToString();
 			// HideImageFrame
@@ -272,7 +272,7 @@ namespace SOLLAVO
         {
             // Opens a fixed topic in the help file that Functions.InitHelp prepared in the
             // constructor.
-            Help.ShowHelp(this, Functions._helpProv.HelpNamespace, HelpNavigator.TopicId, "atopic_import_image.htm");
+            Help.ShowHelp(this, Functions._helpProv.HelpNamespace, HelpNavigator.Topic, "atopic_import_image.htm");
         }
         private void tabControl1_SelectedIndexChanged(object sender, System.EventArgs e)
         {
@@ -493,6 +493,7 @@ namespace SOLLAVO
                 this.cboServiceProvider.SelectedIndex = (int)preview.GetServiceProvider();
                 this.cboImageType.SelectedIndex = (int)preview.GetImageMode();
             }
+            preview.Dispose();
         }
         #endregion
 
