@@ -321,7 +321,8 @@ namespace SOLLAVO
         {
             // btnAccept has no DialogResult of its own, so the form stays open on every early
             // return and only closes once all files pass the checks.
-            OpenFileDialog dlg = new OpenFileDialog();
+            using (OpenFileDialog dlg = new OpenFileDialog())
+            {
             dlg.Title = Functions.GetTranslatedMessage(588, "Image");
             if (rbtnOpenDlgDwgFolder.Checked)
             {
@@ -364,6 +365,7 @@ namespace SOLLAVO
                         if (!String.IsNullOrEmpty(m_dwgPath))
                         {
                             fname = Functions.GetRelativePath(dlg.FileNames[i], m_dwgPath);
+                            fnames[i] = fname;
                         }
                         // With no drawing folder, a relative path cannot be made: OK keeps the
                         // absolute path for this file, and Cancel drops the whole selection.
@@ -403,7 +405,7 @@ namespace SOLLAVO
                         {
                             fnamesAbsolute[i] = m_dwgPath + "\\" + Path.GetFileName(dlg.FileNames[i]);
                         }
-                        // The second list gets only the bare name here; in the other modes it
+                        // The second list gets only the bare name here; in absolute mode it
                         // keeps the absolute paths copied above.
                         fnames[i] = Path.GetFileName(dlg.FileNames[i]);
 
@@ -416,6 +418,7 @@ namespace SOLLAVO
                 SaveSettings();
                 DialogResult = DialogResult.OK;
                 Close();
+            }
             }
         }
 
@@ -557,7 +560,8 @@ namespace SOLLAVO
 		{
 			if (rbtnOpenDlgFixedPath.Checked) 
 			{
-				FolderBrowserDialog fd = new FolderBrowserDialog();
+				using (FolderBrowserDialog fd = new FolderBrowserDialog())
+				{
 				fd.ShowNewFolderButton = true;
 				fd.Description = Functions.GetTranslatedMessage(589, "");
 				fd.SelectedPath = m_openDlgfixedPath;
@@ -570,6 +574,7 @@ namespace SOLLAVO
 				else
 				{
 					rbtnOpenDlgLastFolder.Checked = true;
+				}
 				}
 			}
 		}

@@ -304,7 +304,7 @@ namespace SOLLAVO.Tests
             });
             string lisp = m_ce.CE_InsertGeoreferencedImage(Path.Combine(dir, "site.dwg"), -1);
             Assert.Null(m_failure);
-            Assert.Equal("(T(\"" + img + "\" )(\"" + img + "\" ))", lisp);
+            Assert.Equal("(T(\"" + img + "\" )(\"sub/photo.png\" ))", lisp);
             Directory.Delete(dir, true);
         }
 
