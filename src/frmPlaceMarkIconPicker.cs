@@ -39,11 +39,17 @@ namespace SOLLAVO
         /// is the source btnAccept_Click saves from.
         /// </summary>
         private Dictionary<string, Bitmap> _dictCustomIconBitmaps;
+        private HashSet<string> _addedCustomIconNames = new HashSet<string>();
         protected override void Dispose(bool disposing)
         {
             if (disposing && this.components is object)
             {
                 this.components.Dispose();
+            }
+            if (disposing && _dictCustomIconBitmaps is object)
+            {
+                foreach (Bitmap cachedBmp in _dictCustomIconBitmaps.Values)
+                    cachedBmp.Dispose();
             }
             base.Dispose(disposing);
         }
@@ -273,11 +279,14 @@ namespace SOLLAVO
                     }
                     else
                     {
-                        var pmFS = new FileStream(fitter, FileMode.Open);
-                        bmpitem = new Bitmap(pmFS);
-                        pmFS.Close();
+                        using (var pmFS = new FileStream(fitter, FileMode.Open))
+                        {
+                            bmpitem = new Bitmap(pmFS);
+                        }
                     }
                     AddNewButtonItem(bmpitem, key, iconLink);
+                    if (key != CADConstants.pmiconkey_custom)
+                        bmpitem.Dispose();
                 }
                 catch
                 {
@@ -320,10 +329,9 @@ namespace SOLLAVO
 
         private void b_DoubleClick(object sender, EventArgs e)
         {
-            // A double-click accepts without going through btnAccept_Click, so custom icons added
-            // or deleted in this session are not saved to disk.
-            DialogResult = DialogResult.OK;
-            this.Close();
+            // A double-click accepts through btnAccept_Click, so custom icons added or deleted in
+            // this session are saved to disk.
+            btnAccept_Click(sender, e);
         }
 
         private void b_Click(object sender, EventArgs e)
@@ -358,6 +366,7 @@ namespace SOLLAVO
                 if (_dictCustomIconBitmaps.ContainsKey(fName))
                 {
                     MessageBox.Show(this, Functions.GetTranslatedMessage(461, CADConstants.eFCSMessages.CustomIconMessage1) + " " + fName + " " + Functions.GetTranslatedMessage(462, CADConstants.eFCSMessages.CustomIconMessage2), Functions.GetTranslatedMessage(231, CADConstants.eFCSMessages.MessageBoxCaptionWarning), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    selIconFrm.Dispose();
                     return;
                 }
 
@@ -366,6 +375,7 @@ namespace SOLLAVO
                 // the end of this method.
                 customList.Add(selIconFrm.IconFileName);
                 _dictCustomIconBitmaps.Add(fName, (Bitmap)selIconFrm.IconBitmap.Clone());
+                _addedCustomIconNames.Add(fName);
                 // Rebuilding the panel selects the first icon, so the new icon is then located by
                 // name and clicked to make it the selection.
                 LoadPMIcons(CADConstants.pmiconkey_custom);
@@ -374,6 +384,7 @@ namespace SOLLAVO
                 btn.RaiseClick();
                 selIconFrm.IconBitmap.Dispose();
             }
+            selIconFrm.Dispose();
         }
 
         private void ReadCustomPMIconLinks()
@@ -421,8 +432,8 @@ namespace SOLLAVO
 
         private void btnAccept_Click(object sender, EventArgs e)
         {
-            // Syncing runs in a fixed order. First, listed icons without a file in the folder are
-            // written from the cache, which covers icons added in this session. Then folder files
+            // Syncing runs in a fixed order. First, listed icons added in this session or without a
+            // file in the folder are written from the cache when it holds them. Then folder files
             // no longer named by any entry are deleted. Finally the list file is rewritten.
             string system = Functions.GetAppPath() + CADConstants.strCustomPMIconsFolder;
             foreach (string pmFName in _PMIconDict[CADConstants.pmiconkey_custom])
@@ -431,8 +442,10 @@ namespace SOLLAVO
                 if (!string.IsNullOrEmpty(pmFName))
                 {
                     string customIconFileName = Path.GetFileName(pmFName);
-                    if (!File.Exists(system + customIconFileName))
-                        _dictCustomIconBitmaps[customIconFileName].Save(system + customIconFileName);
+                    Bitmap customBmp;
+                    if ((!File.Exists(system + customIconFileName) || _addedCustomIconNames.Contains(customIconFileName))
+                        && _dictCustomIconBitmaps.TryGetValue(customIconFileName, out customBmp))
+                        customBmp.Save(system + customIconFileName);
                 }
             }
 
