@@ -73,23 +73,23 @@ namespace SOLLAVO
 				cboProfileHScaleTxStyle.Items.Add(textStyle);
 				cboElevAnnotationTxStyle.Items.Add(textStyle);
 			}
-			// FindString does a case-insensitive prefix search and returns the first matching
-			// index, or -1 when nothing matches. Setting SelectedIndex to -1 leaves the picker
+			// FindStringExact does a case-insensitive whole-name search and returns the first match,
+			// or -1 when nothing matches. Setting SelectedIndex to -1 leaves the picker
 			// with no selection. For example, with items "Notes" and "Standard", currentStyle
 			// "Standard" gives index 1. With items "Standard2" and "Standard", the same name picks
-			// "Standard2" at index 0, because it is the first item that starts with that text.
+			// "Standard" at index 1.
 			cboStationTextStyle.SelectedIndex = 
-						cboStationTextStyle.FindString(currentStyle);
+						cboStationTextStyle.FindStringExact(currentStyle);
 			cboElevationTextStyle.SelectedIndex = 
-						cboElevationTextStyle.FindString(currentStyle);
+						cboElevationTextStyle.FindStringExact(currentStyle);
 			cboStaLineTextStyle.SelectedIndex =
-						cboStaLineTextStyle.FindString(currentStyle);
+						cboStaLineTextStyle.FindStringExact(currentStyle);
 			cboProfileNameTxStyle.SelectedIndex =
-						cboProfileNameTxStyle.FindString(currentStyle);
+						cboProfileNameTxStyle.FindStringExact(currentStyle);
 			cboProfileHScaleTxStyle.SelectedIndex =
-						cboProfileHScaleTxStyle.FindString(currentStyle);
+						cboProfileHScaleTxStyle.FindStringExact(currentStyle);
 			cboElevAnnotationTxStyle.SelectedIndex =
-						cboElevAnnotationTxStyle.FindString(currentStyle);
+						cboElevAnnotationTxStyle.FindStringExact(currentStyle);
 
 			// Both calls run only after every picker has been filled and preset, so they work
 			// against the populated lists. RestoreSettings comes last among the constructor's
