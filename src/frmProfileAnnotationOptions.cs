@@ -234,7 +234,7 @@ namespace SOLLAVO
 		}
 		private void button1_Click(object sender, EventArgs e)
 		{
-			Help.ShowHelp(this, Functions._helpProv.HelpNamespace, HelpNavigator.TopicId, "SetProfileAnnotationOptions.html");
+			Help.ShowHelp(this, Functions._helpProv.HelpNamespace, HelpNavigator.Topic, "SetProfileAnnotationOptions.html");
 		}
 
 		/// <summary>
