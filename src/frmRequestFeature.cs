@@ -99,10 +99,12 @@ namespace SOLLAVO
 				MessageBox.Show(this, Functions.GetTranslatedMessage(468, StringTable.Get(118967)), Functions.GetTranslatedMessage(469, StringTable.Get(119072)), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				return;
 			}
+			MailMessage mailMessage = null;
+			SmtpClient smtpClient = null;
 			try
 			{
-				MailMessage mailMessage = new MailMessage();
-				SmtpClient smtpClient = new SmtpClient(StringTable.Get(20806));
+				mailMessage = new MailMessage();
+				smtpClient = new SmtpClient(StringTable.Get(20806));
 				mailMessage.From = new MailAddress(text);
 				mailMessage.To.Add(StringTable.Get(20861) + Properties.Resources.MAINPRODUCTLNAME + StringTable.Get(20797));
 				mailMessage.Subject = Properties.Resources.MAINPRODUCTNAME + StringTable.Get(8089) + Functions.GetTranslatedMessage(470, StringTable.Get(119099));
@@ -114,6 +116,7 @@ namespace SOLLAVO
 				mailMessage.IsBodyHtml = false;
 				// 587 is the standard mail submission port.
 				smtpClient.Port = 587;
+				smtpClient.EnableSsl = true;
 				smtpClient.Credentials = new NetworkCredential(StringTable.Get(20861) + Properties.Resources.MAINPRODUCTLNAME + StringTable.Get(20797), StringTable.Get(20878));
 				// Each entry is a file path. A missing or locked file throws here and lands in the
 				// catch, so nothing is sent.
@@ -138,6 +141,11 @@ namespace SOLLAVO
 				// the same generic message.
 				lblSendingMessage.Visible = false;
 				MessageBox.Show(this, Functions.GetTranslatedMessage(474, StringTable.Get(119330)) + StringTable.Get(9942) + Functions.GetTranslatedMessage(475, StringTable.Get(119413)) + StringTable.Get(9942) + Functions.GetTranslatedMessage(476, StringTable.Get(119518)) + StringTable.Get(56831) + Properties.Resources.MAINPRODUCTLNAME + StringTable.Get(20797), Functions.GetTranslatedMessage(477, StringTable.Get(119561)), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			}
+			finally
+			{
+				mailMessage?.Dispose();
+				smtpClient?.Dispose();
 			}
 		}
 
