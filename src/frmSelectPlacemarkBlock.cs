@@ -177,9 +177,16 @@ namespace SOLLAVO
 
                     if (File.Exists(s))
                     {
-                        FileStream fs = new FileStream(s, FileMode.Open);
-                        Bitmap bm = new Bitmap(fs);
-                        fs.Close();
+                        FileStream fs = new FileStream(s, FileMode.Open, FileAccess.Read);
+                        Bitmap bm;
+                        try
+                        {
+                            bm = new Bitmap(fs);
+                        }
+                        finally
+                        {
+                            fs.Close();
+                        }
 
                         string txt = "";
                         if (File.Exists(description))
@@ -220,7 +227,7 @@ namespace SOLLAVO
         {
             // With name Tree and description Oak this gives (Tree "Oak"). For the None item it
             // gives ( "").
-            _lispString = "(" + lblBlockName.Text + " \"" + lblBlockDescription.Text + "\")";
+            _lispString = "(" + lblBlockName.Text + " \"" + lblBlockDescription.Text.Replace("\\", "\\\\").Replace("\"", "\\\"").Replace("\r", "\\r").Replace("\n", "\\n") + "\")";
         }
 
         private void btnAccept_Click(object sender, EventArgs e)
@@ -271,7 +278,7 @@ namespace SOLLAVO
 
         private void btnHelp_Click(object sender, EventArgs e)
         {
-            Help.ShowHelp(this, Functions._helpProv.HelpNamespace, HelpNavigator.TopicId, "/PageBlockPlacemarks.htm");
+            Help.ShowHelp(this, Functions._helpProv.HelpNamespace, HelpNavigator.Topic, "/PageBlockPlacemarks.htm");
         }
 
         void TranslateForm()
