@@ -61,10 +61,12 @@ namespace SOLLAVO
         /// </summary>
         private void btnZoneUTMCalc_Click(object sender, EventArgs e)
         {
-            frmUTMZoneCalc UTMzoneForm = new frmUTMZoneCalc();
-            if (UTMzoneForm.ShowDialog(this) == DialogResult.OK)
+            using (frmUTMZoneCalc UTMzoneForm = new frmUTMZoneCalc())
             {
-                numUTMZone.Value = UTMzoneForm.m_utmZone;
+                if (UTMzoneForm.ShowDialog(this) == DialogResult.OK)
+                {
+                    numUTMZone.Value = UTMzoneForm.m_utmZone;
+                }
             }
         }
 
@@ -179,7 +181,7 @@ namespace SOLLAVO
             if (southHemisphere == true)
                 EPSG += 100;
 
-            string sql = "EPSG/Code='" + EPSG.ToString();
+            string sql = "EPSG/Code='" + EPSG.ToString() + "'";
             string where = "";
             string[] EPSGitem = null;
             object result = Interface.InvokeGEMethod(Define.GEMETHOD_QUERYEPSGITEM, new object[] { sql, where });

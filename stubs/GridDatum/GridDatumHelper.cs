@@ -100,7 +100,7 @@ namespace GridDatum
 
         /// <summary>
         /// { country, EPSG, grid name } of the code that the query compares with, as the UTM zone
-        /// picker writes it ("EPSG/Code='32633"); null when no grid has it.
+        /// picker writes it ("EPSG/Code='32633'"); null when no grid has it.
         /// </summary>
         public string[] QueryEPSGItem(string query, string where)
         {
