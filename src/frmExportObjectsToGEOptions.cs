@@ -69,13 +69,12 @@ namespace SOLLAVO
                     // its description keep their previous contents.
                     try
                     {
-                        System.IO.FileStream fs = new FileStream(fullName, FileMode.Open);
-                        picbPMIcon.Image = new Bitmap(fs);
+                        using (System.IO.FileStream fs = new FileStream(fullName, FileMode.Open, FileAccess.Read))
+                            picbPMIcon.Image = new Bitmap(fs);
                         // The description shows the file name followed by the pixel size, for
                         // example "balloon_blue.png  32 x 32".
                         lblIconDescription.Text = fileName + "  " + picbPMIcon.Image.Size.Width.ToString() + " x " +
                                                   picbPMIcon.Image.Size.Height.ToString();
-                        fs.Close();
                     }
                     catch { }
                 }
@@ -432,11 +431,10 @@ namespace SOLLAVO
                     // restore of the tag settings that follow.
                     try
                     {
-                        System.IO.FileStream fs = new FileStream(fullName, FileMode.Open);
-                        picbPMIcon.Image = new Bitmap(fs);
+                        using (System.IO.FileStream fs = new FileStream(fullName, FileMode.Open, FileAccess.Read))
+                            picbPMIcon.Image = new Bitmap(fs);
                         lblIconDescription.Text = fileName + "  " + picbPMIcon.Image.Size.Width.ToString() + " x " +
                                                   picbPMIcon.Image.Size.Height.ToString();
-                        fs.Close();
                     }
                     catch { }
                 }

@@ -279,7 +279,7 @@ namespace SOLLAVO
                     }
                     else
                     {
-                        using (var pmFS = new FileStream(fitter, FileMode.Open))
+                        using (var pmFS = new FileStream(fitter, FileMode.Open, FileAccess.Read))
                         {
                             bmpitem = new Bitmap(pmFS);
                         }
@@ -422,10 +422,8 @@ namespace SOLLAVO
             // file names it.
             foreach (string file in Directory.GetFiles(Functions.GetAppPath() + CADConstants.strCustomPMIconsFolder))
             {
-                var pmFS = new FileStream(file, FileMode.Open);
-                var bmp = new Bitmap(pmFS);
-                _dictCustomIconBitmaps.Add(Path.GetFileName(file), bmp);
-                pmFS.Close();
+                using (var pmFS = new FileStream(file, FileMode.Open, FileAccess.Read))
+                    _dictCustomIconBitmaps.Add(Path.GetFileName(file), new Bitmap(pmFS));
             }
             _PMIconDict.Add(CADConstants.pmiconkey_custom, customPMList);
         }
