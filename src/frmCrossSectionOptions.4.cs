@@ -134,7 +134,7 @@ namespace SOLLAVO
 
     private void btnHelp_Click(object sender, EventArgs e)
     {
-      Help.ShowHelp(this, Functions._helpProv.HelpNamespace, HelpNavigator.TopicId, "dlgNSCrossSectionOptions.htm");
+      Help.ShowHelp(this, Functions._helpProv.HelpNamespace, HelpNavigator.Topic, "dlgNSCrossSectionOptions.htm");
     }
 
     private void groupBox16_Enter(object sender, EventArgs e)

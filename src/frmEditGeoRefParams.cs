@@ -195,7 +195,7 @@ namespace SOLLAVO
 		private void btnHelp_Click(object sender, System.EventArgs e)
 		{
 			Help.ShowHelp(this, Functions._helpProv.HelpNamespace, 
-				HelpNavigator.TopicId, "Toolbars.htm#georef");
+				HelpNavigator.Topic, "Toolbars.htm#georef");
 
 		}
 

@@ -177,7 +177,7 @@ namespace SOLLAVO
 
         private void btnHelp_Click(object sender, EventArgs e)
         {
-            Help.ShowHelp(this, Functions._helpProv.HelpNamespace, HelpNavigator.TopicId, "htm_1_description_c.htm#pgsurface");
+            Help.ShowHelp(this, Functions._helpProv.HelpNamespace, HelpNavigator.Topic, "htm_1_description_c.htm#pgsurface");
         }
 
         /// <summary>

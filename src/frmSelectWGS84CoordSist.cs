@@ -79,7 +79,7 @@ namespace SOLLAVO
 
         private void btnHelp_Click(object sender, EventArgs e)
         {
-            Help.ShowHelp(this, Functions._helpProv.HelpNamespace, HelpNavigator.TopicId, "664_Select_WGS84_UTM_Zone.htm");
+            Help.ShowHelp(this, Functions._helpProv.HelpNamespace, HelpNavigator.Topic, "664_Select_WGS84_UTM_Zone.htm");
         }
 
         #region stored settings
