@@ -89,6 +89,10 @@ namespace SOLLAVO.Tests
                 Get<ComboBox>(f, "cboProfileNameTxStyle").Text = "Simplex";
                 Get<RadioButton>(f, "rbtnProfileAnnotationTxRight").Checked = true;
                 AcNumericFBox size = Get<AcNumericFBox>(f, "ntxbProfileNameTxSize");
+                // A fraction over zero is refused with a warning, not taken as infinity.
+                size.Text = "1-0";
+                TestSupport.WhenShown<Form>(mb => TestSupport.Click(mb, "OK"));
+                Assert.False(size.Validate());
                 size.DoubleValue = 0.5;
                 // Leaving the box twice validates its text twice.
                 size.Validate();
@@ -113,7 +117,7 @@ namespace SOLLAVO.Tests
             });
             string lisp = m_ce.CE_DrawSectionOptions(Layers, Styles, "Ground", "Mono", -1);
             Assert.Null(m_failure);
-            Assert.StartsWith("(progn (progn 1 hScaleEquals 8) ", lisp);
+            Assert.StartsWith("(progn (setq vScale 1 hScaleEquals 8) ", lisp);
             Assert.Contains("(setq sectionLayer \"STA \")", lisp);
             Assert.Contains("(setq overwriteSections 1) ", lisp);
             Assert.Contains("(setq sectionGrid 0) ", lisp);
@@ -300,7 +304,7 @@ namespace SOLLAVO.Tests
             });
             string lisp = m_ce.CE_InsertGeoreferencedImage(Path.Combine(dir, "site.dwg"), -1);
             Assert.Null(m_failure);
-            Assert.Equal("(T(\"" + img + "\" )(\"" + img + "\" ))", lisp);
+            Assert.Equal("(T(\"" + img + "\" )(\"sub/photo.png\" ))", lisp);
             Directory.Delete(dir, true);
         }
 
@@ -342,9 +346,12 @@ namespace SOLLAVO.Tests
             {
                 Get<ComboBox>(f, "cboLayer").Text = "Notes";
                 Get<ComboBox>(f, "cboTextStyle").Text = "Mono";
+                RangesCol items = f.Controls.OfType<RangeBar>().Single().Items;
+                // The open top band reaches as far above the last limit as the scale leaves room, from any first limit.
+                Get<TextBox>(f, "txbRanges").Text = "10 20";
+                Assert.Equal(10 + 10 / 0.9, items[1].End, 6);
                 Get<TextBox>(f, "txbRanges").Text = "0 2 8 20";
                 // One range per interval, then the bar's open top band, left transparent.
-                RangesCol items = f.Controls.OfType<RangeBar>().Single().Items;
                 Assert.Equal(new[] { 0.0, 2, 8, 20 }, items.Cast<RangeObject>().Select(r => r.Start));
                 Assert.Equal(new[] { 2.0, 8, 20 }, items.Cast<RangeObject>().Take(3).Select(r => r.End));
                 Assert.Equal(System.Drawing.Color.Transparent, items[3].RangeColor);
