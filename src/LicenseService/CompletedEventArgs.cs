@@ -1,6 +1,6 @@
 /*
  * The event arguments of the licence web-service proxy (LicenseServiceClass): one class per
- * XxxCompletedEventHandler delegate of Reference.cs and Reference.2.cs. Result holds the web
+ * XxxCompletedEventHandler delegate of Reference.cs. Result holds the web
  * method's return value and throws the call's error, as generated web-reference code does.
  */
 using System;
