@@ -27,7 +27,7 @@ namespace SOLLAVO
     {
         #region Fields
 
-        /// <summary>Registry value name of the licence key: the hidden name Interface.2.cs reads it under.</summary>
+        /// <summary>Registry value name of the licence key: the hidden name Interface.Conversions.cs reads it under.</summary>
         public static readonly string ZALBEZO_ID = (string)A.c70fc0dafe510d05d670ec1ec5f20e7bd.c68315257dd015e72e833242b15296989((int)14660);
         /// <summary>Registry key, under the VB and VBA program settings, that holds the licence values.</summary>
         public const string ZALBEZO_LIC = "ZalbeZo";

@@ -1,7 +1,7 @@
 /*
  * Older part of the profile settings dialog. The parameterless constructor builds every control
  * with its defaults. The parameterless EnterKeyPressed helpers select a numeric box's whole text
- * so it can be retyped; the wired handlers of the same names live in frmProfile.2.cs.
+ * so it can be retyped; the wired handlers of the same names live in frmProfile.UnitsAndEnterKeys.cs.
  */
 using System;
 using System.Linq;
