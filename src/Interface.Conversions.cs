@@ -804,15 +804,14 @@ namespace SOLLAVO
         }
 
         /// <summary>
-        /// The locals are passed into UTMtoWGS84's longitude and latitude slots in swapped order.
-        /// As a result, the returned array holds the longitude first and the latitude second.
+        /// The returned array holds the longitude first and the latitude second.
         /// </summary>
         public double[] CE_UTMtoWGS84Array(double xUTM, double yUTM, bool drawingCoords)
         {
             double longitude = 0;
             double latitude = 0;
-            UTMtoWGS84(xUTM, yUTM, ref latitude, ref longitude, drawingCoords);
-            return new double[] { latitude, longitude };
+            UTMtoWGS84(xUTM, yUTM, ref longitude, ref latitude, drawingCoords);
+            return new double[] { longitude, latitude };
         }
         /// <summary>
         /// Converts a drawing point and returns latitude, a fixed string and longitude, each

@@ -114,13 +114,13 @@ namespace SOLLAVO
 		public void CE_DrawKmlImageGE(string imageFileName, string imageName, string description, double xminUTM, double yminUTM, double xmaxUTM, double ymaxUTM, int alfa, double rotation)
 		{
 			CheckUTMGPS();
-			double[] array = CE_UTMtoWGS84Array(xminUTM, yminUTM, true);
-			double[] array2 = CE_UTMtoWGS84Array(xmaxUTM, ymaxUTM, true);
-			double south = array2[1];
-			double north = array[1];
-			double latitude = array2[0];
-			double longitude = array[0];
-			geGroundOverlay geGroundOverlay = new geGroundOverlay(new geGroundOverlay.geLatLonBox(new geAngle90(south), new geAngle90(north), new geAngle180(latitude), new geAngle180(longitude), new geAngle180(rotation)));
+			double[] lowerLeft = CE_UTMtoWGS84Array(xminUTM, yminUTM, true);
+			double[] upperRight = CE_UTMtoWGS84Array(xmaxUTM, ymaxUTM, true);
+			double north = upperRight[1];
+			double south = lowerLeft[1];
+			double east = upperRight[0];
+			double west = lowerLeft[0];
+			geGroundOverlay geGroundOverlay = new geGroundOverlay(new geGroundOverlay.geLatLonBox(new geAngle90(north), new geAngle90(south), new geAngle180(east), new geAngle180(west), new geAngle180(rotation)));
 			geGroundOverlay.Name = imageName;
 			geGroundOverlay.Description = description;
 			geGroundOverlay.Icon = new geIcon(imageFileName);
@@ -292,24 +292,13 @@ namespace SOLLAVO
         [ComVisible(true)]
         public double[] CE_SelectGEPoly(string frmTitle, int OpenPoly, int intHwnd)
 		{
-			string text = CE_GetDefaultGEKmlFileName();
-			if (string.IsNullOrEmpty(text))
+			string kmlFile = CE_GetDefaultGEKmlFileName();
+			if (string.IsNullOrEmpty(kmlFile))
 			{
 				MessageBox.Show(Functions.GetTranslatedMessage(371, "Select Data Source"), Resources.MAINPRODUCTLNAME, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				return null;
 			}
-			int num;
-			if (OpenPoly != 0)
-			{
-				num = 0;
-			}
-			else
-			{
-				num = 1;
-			}
-			bool flag = num != 0;
-			bool flag2 = OpenPoly == 1;
-			frmKmlTree frmKmlTree = new frmKmlTree(text, flag, flag2, false, false, false, true, this, true, true, true, 1);
+			frmKmlTree frmKmlTree = new frmKmlTree(kmlFile, OpenPoly == 0, OpenPoly == 1, false, false, false, true, this, true, true, true, 1);
 			frmKmlTree.Text = frmTitle;
 			if (intHwnd == -1)
 			{
@@ -328,8 +317,8 @@ namespace SOLLAVO
 		[ComVisible(true)]
 		public string CE_SelectGEPlacemark(string frmTitle, int Poly, int OpenPoly, int ReadPoint, int CalcPolyElevations, int CalcPMElevations, int ElevationZero, int intHwnd, int setGeoRefParams, int selectSingleObject)
 		{
-			string text = CE_GetDefaultGEKmlFileName();
-			if (string.IsNullOrEmpty(text))
+			string kmlFile = CE_GetDefaultGEKmlFileName();
+			if (string.IsNullOrEmpty(kmlFile))
 			{
 				MessageBox.Show(Functions.GetTranslatedMessage(371, "Select Data Source"), Resources.MAINPRODUCTLNAME, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				return "";
@@ -342,7 +331,7 @@ namespace SOLLAVO
 			bool pElevationZero = ElevationZero != 0;
 			bool setGeoRefParams2 = setGeoRefParams != 0;
 			bool selectSingleObject2 = selectSingleObject != 0;
-			frmKmlTree frmKmlTree = new frmKmlTree(text, pPoly, pOpenPoly, pReadPoint, pCalcPolyElevations, pCalcPMElevations, pElevationZero, this, setGeoRefParams2, selectSingleObject2, false, 1);
+			frmKmlTree frmKmlTree = new frmKmlTree(kmlFile, pPoly, pOpenPoly, pReadPoint, pCalcPolyElevations, pCalcPMElevations, pElevationZero, this, setGeoRefParams2, selectSingleObject2, false, 1);
 			frmKmlTree.Text = frmTitle;
 			if (intHwnd == -1)
 			{
@@ -451,9 +440,9 @@ namespace SOLLAVO
 				smtpClient.Credentials = new NetworkCredential("apikey-" + Resources.MAINPRODUCTLNAME + ".com", "YOUR_SENDGRID_API_KEY");
 				if (attachments.Count > 0)
 				{
-					foreach (string attachment2 in attachments)
+					foreach (string attachmentFile in attachments)
 					{
-						Attachment attachment = new Attachment(attachment2, MediaTypeNames.Application.Octet);
+						Attachment attachment = new Attachment(attachmentFile, MediaTypeNames.Application.Octet);
 						mailMessage.Attachments.Add(attachment);
 					}
 				}

@@ -79,14 +79,14 @@ namespace SOLLAVO
 		/// </summary>
 		private void btnSendMessage_Click(object sender, EventArgs e)
 		{
-			string text = txbEmail.Text;
+			string fromAddress = txbEmail.Text;
 			// A blank reply field is allowed; a fixed sender address is built instead, so
 			// MailAddress never gets an empty string.
-			if (string.IsNullOrEmpty(text))
+			if (string.IsNullOrEmpty(fromAddress))
 			{
-				text = StringTable.Get(20780) + Properties.Resources.MAINPRODUCTLNAME + StringTable.Get(20797);
+				fromAddress = StringTable.Get(20780) + Properties.Resources.MAINPRODUCTLNAME + StringTable.Get(20797);
 			}
-			else if (!ValidateEmail(text))
+			else if (!ValidateEmail(fromAddress))
 			{
 				lblSendingMessage.Visible = false;
 				MessageBox.Show(this, Functions.GetTranslatedMessage(466, StringTable.Get(118809)), Functions.GetTranslatedMessage(467, StringTable.Get(118924)), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -105,14 +105,14 @@ namespace SOLLAVO
 			{
 				mailMessage = new MailMessage();
 				smtpClient = new SmtpClient(StringTable.Get(20806));
-				mailMessage.From = new MailAddress(text);
+				mailMessage.From = new MailAddress(fromAddress);
 				mailMessage.To.Add(StringTable.Get(20861) + Properties.Resources.MAINPRODUCTLNAME + StringTable.Get(20797));
 				mailMessage.Subject = Properties.Resources.MAINPRODUCTNAME + StringTable.Get(8089) + Functions.GetTranslatedMessage(470, StringTable.Get(119099));
-				string text2 = txbMessageDetails.Text;
-				text2 += StringTable.Get(119130);
-				text2 += Functions.GetSystemInformation();
-				text2 = text2 + Functions.GetTranslatedMessage(471, StringTable.Get(119221)) + StringTable.Get(8089) + _cadVersion;
-				mailMessage.Body = text2;
+				string body = txbMessageDetails.Text;
+				body += StringTable.Get(119130);
+				body += Functions.GetSystemInformation();
+				body = body + Functions.GetTranslatedMessage(471, StringTable.Get(119221)) + StringTable.Get(8089) + _cadVersion;
+				mailMessage.Body = body;
 				mailMessage.IsBodyHtml = false;
 				// 587 is the standard mail submission port.
 				smtpClient.Port = 587;
@@ -122,10 +122,10 @@ namespace SOLLAVO
 				// catch, so nothing is sent.
 				if (lboxAttachments.Items.Count > 0)
 				{
-					foreach (object item in lboxAttachments.Items)
+					foreach (object attachedFile in lboxAttachments.Items)
 					{
-						Attachment item2 = new Attachment((string)item, StringTable.Get(20897));
-						mailMessage.Attachments.Add(item2);
+						Attachment attachment = new Attachment((string)attachedFile, StringTable.Get(20897));
+						mailMessage.Attachments.Add(attachment);
 					}
 				}
 				smtpClient.Send(mailMessage);
