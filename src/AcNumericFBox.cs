@@ -72,9 +72,8 @@ namespace SOLLAVO
 
                 if (value > 0)
                 {
-                    int num = Math.Abs(value);
                     string str = "0.";
-                    for (short i = (short)0; i < value; i = (short)(i + (short)1))
+                    for (int i = 0; i < value; i++)
                     {
                         str += "0";
                     }

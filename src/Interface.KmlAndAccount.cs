@@ -32,15 +32,15 @@ namespace SOLLAVO
         public void CE_DrawKmlLineGE(object objCoord, string polygonName, string styleName)
         {			
             CheckUTMGPS();
-			double[] array = (double[])objCoord;
+			double[] coords = (double[])objCoord;
 			gePlacemark gePlacemark = new gePlacemark();
 			List<geCoordinates> list = new List<geCoordinates>();
 			int i = 0;
 			double longitude = 0.0;
 			double latitude = 0.0;
-			for (i = 0; i < array.Length; i += 2)
+			for (i = 0; i < coords.Length; i += 2)
 			{
-				UTMtoWGS84(array[i], array[i + 1], ref longitude, ref latitude, true);
+				UTMtoWGS84(coords[i], coords[i + 1], ref longitude, ref latitude, true);
 				list.Add(new geCoordinates(new geAngle90(latitude), new geAngle180(longitude)));
 			}
 			geLineString geLineString = new geLineString(list);
@@ -61,15 +61,15 @@ namespace SOLLAVO
 		public void CE_DrawKmlPolygonGE(object objCoord, string polygonName, string styleName)
 		{
 			CheckUTMGPS();
-			double[] array = (double[])objCoord;
+			double[] coords = (double[])objCoord;
 			gePlacemark gePlacemark = new gePlacemark();
 			List<geCoordinates> list = new List<geCoordinates>();
 			int i = 0;
 			double longitude = 0.0;
 			double latitude = 0.0;
-			for (i = 0; i < array.Length; i += 2)
+			for (i = 0; i < coords.Length; i += 2)
 			{
-				UTMtoWGS84(array[i], array[i + 1], ref longitude, ref latitude, true);
+				UTMtoWGS84(coords[i], coords[i + 1], ref longitude, ref latitude, true);
 				list.Add(new geCoordinates(new geAngle90(latitude), new geAngle180(longitude), 0f));
 			}
 			gePolygon gePolygon = new gePolygon(new geOuterBoundaryIs(new geLinearRing(list)));
@@ -90,11 +90,11 @@ namespace SOLLAVO
 		public void CE_DrawKmlPointGE(object objCoord, string pointName, string pointDescription, string styleName)
 		{
 			CheckUTMGPS();
-			double[] array = (double[])objCoord;
+			double[] coords = (double[])objCoord;
 			gePlacemark gePlacemark = new gePlacemark();
 			double longitude = 0.0;
 			double latitude = 0.0;
-			UTMtoWGS84(array[0], array[1], ref longitude, ref latitude, true);
+			UTMtoWGS84(coords[0], coords[1], ref longitude, ref latitude, true);
 			geCoordinates coordinates = new geCoordinates(new geAngle90(latitude), new geAngle180(longitude), 0f);
 			gePoint geometry = new gePoint(coordinates);
 			gePlacemark.Geometry = geometry;

@@ -133,7 +133,7 @@ namespace SOLLAVO
 		/// </summary>
 		private void btnAccept_Click(object sender, EventArgs e)
 		{
-			string text = "";
+			string fileName = "";
 			if (rbtnSaveImage.Checked)
 			{
 				SaveFileDialog saveFileDialog = new SaveFileDialog();
@@ -165,7 +165,7 @@ namespace SOLLAVO
 				saveFileDialog.FilterIndex = 1;
 				if (saveFileDialog.ShowDialog(this) == DialogResult.OK)
 				{
-					text = saveFileDialog.FileName;
+					fileName = saveFileDialog.FileName;
 				}
 				else
 				{
@@ -177,7 +177,7 @@ namespace SOLLAVO
 			LispString = "(list";
 			// In auto-save mode the path is the empty string. Backslashes become forward slashes
 			// here instead of being escaped.
-			LispString = LispString + "\"" + text.Replace('\\', '/') + "\"";
+			LispString = LispString + "\"" + fileName.Replace('\\', '/') + "\"";
 			if (rbtnColConvNone.Checked)
 			{
 				LispString += " \"\"";

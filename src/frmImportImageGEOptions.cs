@@ -122,9 +122,9 @@ namespace SOLLAVO
                 return;
             }
             string fileName = "";
-            bool flag = false;
+            bool pathAccepted = false;
             string imagePath = "";
-            while (! flag)
+            while (! pathAccepted)
             {
 				// Open Save Image File Dialog Box
 				SaveFileDialog SaveFileDialog1 = new SaveFileDialog();
@@ -161,7 +161,7 @@ namespace SOLLAVO
                 // Check if one doesn't try to save in a invalid place.
                 if (Functions.IsFileLocked(fileName))
                 {
-                    // After this warning flag stays false, so the save dialog opens again.
+                    // After this warning pathAccepted stays false, so the save dialog opens again.
                     MessageBox.Show(Functions.GetTranslatedMessage(799, "The file is being used by another process."), "ZALBEZO", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
                 else if (rbtnNoPath.Checked == true)
@@ -169,12 +169,12 @@ namespace SOLLAVO
                     // Only the bare name is stored, whichever folder was chosen; for example,
                     // C:\maps\site.png becomes site.png.
                     imagePath = Path.GetFileName(fileName);
-                    flag = true;
+                    pathAccepted = true;
                 }
                 else if (rbtnFullPath.Checked == true)
                 {
                     imagePath = fileName;
-                    flag = true;
+                    pathAccepted = true;
                 }
                 else if (rbtnRelativePath.Checked == true)
                 {
@@ -187,7 +187,7 @@ namespace SOLLAVO
                             return;
                         }
                         imagePath = fileName;
-                        flag = true;
+                        pathAccepted = true;
                     }
                     else
                     {
@@ -203,7 +203,7 @@ namespace SOLLAVO
                         else
                         {
                             imagePath = relativePath;
-                            flag = true;
+                            pathAccepted = true;
                         }
                     }
                 }

@@ -158,15 +158,14 @@ namespace SOLLAVO
 					string[] fileNames = openFileDialog1.FileNames;
 					if (fileNames != null && fileNames.Length != 0)
 					{
-						string[] array = fileNames;
-						foreach (string text in array)
+						foreach (string fileName in fileNames)
 						{
 							// Contains compares path strings exactly, so a file picked twice is
 							// listed once, but the same path in different letter case is listed
 							// twice.
-							if (!lboxAttachments.Items.Contains(text))
+							if (!lboxAttachments.Items.Contains(fileName))
 							{
-								lboxAttachments.Items.Add(text);
+								lboxAttachments.Items.Add(fileName);
 							}
 						}
 						lboxAttachments.Enabled = true;
