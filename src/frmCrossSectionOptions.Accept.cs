@@ -22,18 +22,18 @@ namespace SOLLAVO
         {
             // Tags passed with each numeric message id to Functions.GetTranslatedMessage. Each
             // check uses its own pair of id and tag.
-            const string argstrProcName = "Val : \x2023!";
+            const string vertSpacingTag = "Val : \x2023!";
             // Fixed sentence placed after the translated text in the vertical-spacing error. The
             // spacing value and closeText follow it.
-            const string argstrMessage = "No es cert\u0131ssim que la mida de les separacions entre els eixos verticals de la gr\u00e8lia ";
-            const string argstrProcName_14 = "Val : \x2023¿";
+            const string vertSpacingMessage = "No es cert\u0131ssim que la mida de les separacions entre els eixos verticals de la gr\u00e8lia ";
+            const string horzSpacingTag = "Val : \x2023¿";
             // Fixed sentence shared by the horizontal-spacing check and all four padding checks.
-            const string argstrMessage_15 = "No es cert\u00edssim que la mida de les separacions entre els eixos horitzontals de la gr\u00e8lia ";
-            const string argstrProcName_18 = "Pad : \x2023€";
-            const string argstrProcName_22 = "Pad : \x2023ƒ";
-            const string argstrProcName_26 = "Pad : \x2023?";
-            const string argstrProcName_37 = "Pad : \x2023ü";
-            const string argstrProcName_41 = "FrmCSOpt : \x2023Ö";
+            const string horzSpacingMessage = "No es cert\u00edssim que la mida de les separacions entre els eixos horitzontals de la gr\u00e8lia ";
+            const string padLeftTag = "Pad : \x2023€";
+            const string padRightTag = "Pad : \x2023ƒ";
+            const string padTopTag = "Pad : \x2023?";
+            const string padBottomTag = "Pad : \x2023ü";
+            const string offsetDistTag = "FrmCSOpt : \x2023Ö";
             // Caption used for every error box in this method.
             const string captionText = "Autocad";
             // closeText ends each error message, closes each grouped fragment in the command text
@@ -62,7 +62,7 @@ namespace SOLLAVO
             {
                 // The message joins the translated text, the fixed sentence, the spacing value and
                 // closeText.
-                MessageBox.Show(this, Functions.GetTranslatedMessage(348, argstrProcName) + argstrMessage + ntxbVertLinesSpacing.IntValue.ToString() + closeText, captionText, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(this, Functions.GetTranslatedMessage(348, vertSpacingTag) + vertSpacingMessage + ntxbVertLinesSpacing.IntValue.ToString() + closeText, captionText, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 // The tab is selected before Focus because a control on a tab page that is not
                 // shown cannot take focus.
                 tabControl1.SelectedTab = tabPage3;
@@ -76,7 +76,7 @@ namespace SOLLAVO
             // For example, 9 with spacing 2 leaves a remainder of 1 and fails, while 10 passes.
             if (ntxbHorzLinesSpacing.IntValue == 0 || ntxbDistBetweenElevationText.IntValue % ntxbHorzLinesSpacing.IntValue != 0)
             {
-                MessageBox.Show(this, Functions.GetTranslatedMessage(511, argstrProcName_14) + argstrMessage_15 + ntxbHorzLinesSpacing.IntValue.ToString() + closeText, captionText, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(this, Functions.GetTranslatedMessage(511, horzSpacingTag) + horzSpacingMessage + ntxbHorzLinesSpacing.IntValue.ToString() + closeText, captionText, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 tabControl1.SelectedTab = tabPage4;
                 ntxbDistBetweenElevationText.Focus();
                 return;
@@ -88,7 +88,7 @@ namespace SOLLAVO
             // four padding errors open tabPage5.
             if (ntxbGridPaddingLeft.IntValue % ntxbVertLinesSpacing.IntValue != 0)
             {
-                MessageBox.Show(this, Functions.GetTranslatedMessage(349, argstrProcName_18) + argstrMessage_15 + ntxbVertLinesSpacing.IntValue.ToString() + closeText, captionText, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(this, Functions.GetTranslatedMessage(349, padLeftTag) + horzSpacingMessage + ntxbVertLinesSpacing.IntValue.ToString() + closeText, captionText, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 tabControl1.SelectedTab = tabPage5;
                 ntxbGridPaddingLeft.Focus();
                 return;
@@ -96,7 +96,7 @@ namespace SOLLAVO
 
             if (ntxbGridPaddingRight.IntValue % ntxbVertLinesSpacing.IntValue != 0)
             {
-                MessageBox.Show(this, Functions.GetTranslatedMessage(350, argstrProcName_22) + argstrMessage_15 + ntxbVertLinesSpacing.IntValue.ToString() + closeText, captionText, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(this, Functions.GetTranslatedMessage(350, padRightTag) + horzSpacingMessage + ntxbVertLinesSpacing.IntValue.ToString() + closeText, captionText, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 tabControl1.SelectedTab = tabPage5;
                 ntxbGridPaddingRight.Focus();
                 return;
@@ -106,7 +106,7 @@ namespace SOLLAVO
             // also uses.
             if (ntxbGridPaddingTop.IntValue % ntxbHorzLinesSpacing.IntValue != 0)
             {
-                MessageBox.Show(this, Functions.GetTranslatedMessage(351, argstrProcName_26) + argstrMessage_15 + ntxbHorzLinesSpacing.IntValue.ToString() + closeText, captionText, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(this, Functions.GetTranslatedMessage(351, padTopTag) + horzSpacingMessage + ntxbHorzLinesSpacing.IntValue.ToString() + closeText, captionText, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 tabControl1.SelectedTab = tabPage5;
                 ntxbGridPaddingTop.Focus();
                 return;
@@ -114,7 +114,7 @@ namespace SOLLAVO
 
             if (ntxbGridPaddingBottom.IntValue % ntxbHorzLinesSpacing.IntValue != 0)
             {
-                MessageBox.Show(this, Functions.GetTranslatedMessage(352, argstrProcName_37) + argstrMessage_15 + ntxbHorzLinesSpacing.IntValue.ToString() + closeText, captionText, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(this, Functions.GetTranslatedMessage(352, padBottomTag) + horzSpacingMessage + ntxbHorzLinesSpacing.IntValue.ToString() + closeText, captionText, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 tabControl1.SelectedTab = tabPage5;
                 ntxbGridPaddingBottom.Focus();
                 return;
@@ -125,7 +125,7 @@ namespace SOLLAVO
             if (ntxbOffsetDistLeft.DoubleValue == 0 && ntxbOffsetDistRight.DoubleValue == 0)
             {
                 // Unlike the spacing errors, this box shows only the translated text.
-                MessageBox.Show(this, Functions.GetTranslatedMessage(353, argstrProcName_41), captionText, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(this, Functions.GetTranslatedMessage(353, offsetDistTag), captionText, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 tabControl1.SelectedTab = tabPage3;
                 ntxbOffsetDistLeft.Focus();
                 return;
