@@ -136,8 +136,8 @@ namespace SOLLAVO
             _lispString += openText;
             // A scale pair is written as two numbers joined by separatorText and ended by
             // closeText. For example, 1 and 100 give "1 hScaleEquals 100) ".
-            _lispString = _lispString + openSetqText + ntxbSectionHScale.DoubleValue.ToString() + separatorText + ntxbSectionHScaleEquals.DoubleValue.ToString() + closeText;
-            _lispString = _lispString + openSetqText + ntxbSectionVScale.DoubleValue.ToString() + separatorText + ntxbSectionVScaleEquals.DoubleValue.ToString() + closeText;
+            _lispString = _lispString + openSetqText + ntxbSectionHScale.DoubleValue.ToString(Interface._cInfoEnUS) + separatorText + ntxbSectionHScaleEquals.DoubleValue.ToString(Interface._cInfoEnUS) + closeText;
+            _lispString = _lispString + openSetqText + ntxbSectionVScale.DoubleValue.ToString(Interface._cInfoEnUS) + separatorText + ntxbSectionVScaleEquals.DoubleValue.ToString(Interface._cInfoEnUS) + closeText;
             // The units radio picks trueText when Feet is checked, otherwise falseText.
             _lispString += rbtnSectionUnitsFeet.Checked == true ? trueText : falseText;
             // Each colour combo adds four numbers in a fixed order: ColorIndex, then the R, G and
@@ -150,9 +150,9 @@ namespace SOLLAVO
             // Standalone numbers get separatorText in front and no closing text after them.
             _lispString = _lispString + separatorText + ntxbNSectionsPerCol.IntValue.ToString();
             _lispString += LispFlag("overwriteSections", chkUpdateExistingSections.Checked);
-            _lispString = _lispString + separatorText + ntxbInitialStation.DoubleVal.ToString();
-            // Numbers passed Interface._cInfoEnUS are formatted through that provider. The others
-            // use the parameterless ToString.
+            _lispString = _lispString + separatorText + ntxbInitialStation.DoubleVal.ToString(Interface._cInfoEnUS);
+            // Fractional numbers are formatted through Interface._cInfoEnUS, so the Lisp side reads
+            // a decimal point whatever the user's culture.
             _lispString = _lispString + separatorText + ntxbDistBetweenStations.DoubleValue.ToString(Interface._cInfoEnUS);
             _lispString = _lispString + openQuoteText + txbStationPrefix.Text + closeQuoteText;
             _lispString = _lispString + separatorText + ntxbStationTextSize.DoubleValue.ToString(Interface._cInfoEnUS);
@@ -231,7 +231,7 @@ namespace SOLLAVO
             // the case where neither of the first two is checked.
             _lispString += rbtnStaTxAlignLeft.Checked == true ? alignLeftText : rbtnStaTxAlignCenter.Checked == true ? alignCenterText : alignRightText;
             // The plan view scale uses the same pair layout as the section scales at the start.
-            _lispString = _lispString + openSetqText + ntxbPlanViewScale.DoubleValue.ToString() + separatorText + ntxbPlanViewScaleEquals.DoubleValue.ToString() + closeText;
+            _lispString = _lispString + openSetqText + ntxbPlanViewScale.DoubleValue.ToString(Interface._cInfoEnUS) + separatorText + ntxbPlanViewScaleEquals.DoubleValue.ToString(Interface._cInfoEnUS) + closeText;
             _lispString += LispFlag("stackedElevOffAnno", chkbStackedElevOffAnnotations.Checked);
             _lispString = _lispString + openQuoteText + txbElevAnnotationTxPrefix.Text + closeQuoteText;
             _lispString = _lispString + openQuoteText + txbOffAnnotationTxPrefix.Text + closeQuoteText;

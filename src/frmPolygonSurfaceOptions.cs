@@ -141,11 +141,11 @@ namespace SOLLAVO
         {
             _lispString = "(list";
             _lispString += chkShowGERegion.Checked ? " T" : " nil";
-            _lispString += " " + ntxbElevationOffset.DoubleValue.ToString();
+            _lispString += " " + ntxbElevationOffset.DoubleValue.ToString(Interface._cInfoEnUS);
             // Gridlines count as on only while the checkbox is also enabled. That happens only
             // when the region option is checked, so a checked but disabled box still produces nil.
             _lispString += chkShowGridlines.Checked && chkShowGridlines.Enabled ? " T" : " nil";
-            _lispString += " " + ntxbMaxSegLength.DoubleValue.ToString();
+            _lispString += " " + ntxbMaxSegLength.DoubleValue.ToString(Interface._cInfoEnUS);
             _lispString += " " + numDeflectionAngle.Value.ToString();
             _lispString += rbtnMeshInsidePolygon.Checked ? " T" : " nil";
             _lispString += rbtnColorByLayer.Checked ? " T" : " nil";
@@ -153,11 +153,11 @@ namespace SOLLAVO
             // flag tells which one applies.
             _lispString += " (list " + pboxColor.BackColor.R.ToString() + " " + pboxColor.BackColor.G.ToString() + " " + pboxColor.BackColor.B.ToString() + ")";
             _lispString += " " + cboMeshRes.SelectedIndex.ToString();
-            _lispString += " " + (ntxbRotation.DoubleValue * Math.PI / 180).ToString();
-            _lispString += " " + ntxbDistBetweenSta.DoubleValue.ToString();
-            _lispString += " " + ntxbDistBetweenPoints.DoubleValue.ToString();
-            _lispString += " " + ntxbDistToRight.DoubleValue.ToString();
-            _lispString += " " + ntxbDistToLeft.DoubleValue.ToString();
+            _lispString += " " + (ntxbRotation.DoubleValue * Math.PI / 180).ToString(Interface._cInfoEnUS);
+            _lispString += " " + ntxbDistBetweenSta.DoubleValue.ToString(Interface._cInfoEnUS);
+            _lispString += " " + ntxbDistBetweenPoints.DoubleValue.ToString(Interface._cInfoEnUS);
+            _lispString += " " + ntxbDistToRight.DoubleValue.ToString(Interface._cInfoEnUS);
+            _lispString += " " + ntxbDistToLeft.DoubleValue.ToString(Interface._cInfoEnUS);
             _lispString += rbtnMeshInsidePolygon.Checked ? " CE_PSUR_POLYGON" : " CE_PSUR_CORRIDOR";
             // Raw text of the factor box, not its DoubleValue, so the factor appears exactly as
             // the box shows it.

@@ -60,8 +60,8 @@ namespace SOLLAVO
             _lispString += " (setq dir zalbezoProfileDir)";
             // General Profile Options Settings
             _lispString += " (setq ProfileName \"" + LispEscape(txbProfileName.Text) + "\")";
-            _lispString += " (setq VScale " + ntxbProfileVScale.DoubleValue.ToString() + " / " + ntxbProfileVScaleEquals.DoubleValue.ToString() + ")";
-            _lispString += " (setq HScale " + ntxbProfileHScale.DoubleValue.ToString() + " / " + ntxbProfileHScaleEquals.DoubleValue.ToString() + ")";
+            _lispString += " (setq VScale " + ntxbProfileVScale.DoubleValue.ToString(Interface._cInfoEnUS) + " / " + ntxbProfileVScaleEquals.DoubleValue.ToString(Interface._cInfoEnUS) + ")";
+            _lispString += " (setq HScale " + ntxbProfileHScale.DoubleValue.ToString(Interface._cInfoEnUS) + " / " + ntxbProfileHScaleEquals.DoubleValue.ToString(Interface._cInfoEnUS) + ")";
             _lispString += rbtnProfileUnitsFeet.Checked ? " (setq m 1)" : " (setq m 0)";
             _lispString += " (setq ProfileLayerColor " + cboProfileColor.ColorIndex.ToString() + " NP " + cboProfileColor.AcColor.R.ToString() + " " + cboProfileColor.AcColor.G.ToString() + " " + cboProfileColor.AcColor.B.ToString() + ")";
             _lispString += " (setq ProfileLayer \"" + LispEscape(cboProfileLayer.Text) + "\")";
@@ -133,7 +133,7 @@ namespace SOLLAVO
             _lispString += " (setq H_pre \"" + LispEscape(txbProfileHScaleTxPrefix.Text) + "\")";
             _lispString += " (setq V_pre \"" + LispEscape(txbProfileVScaleTxPrefix.Text) + "\")";
             _lispString += chkbAnnotateProfileVScale.Checked ? " (setq v_ratio 1)" : " (setq v_ratio 0)";
-            _lispString += " (setq PV " + ntxbPlanViewScale.DoubleValue.ToString() + " / " + ntxbPlanViewScaleEquals.DoubleValue.ToString() + ")";
+            _lispString += " (setq PV " + ntxbPlanViewScale.DoubleValue.ToString(Interface._cInfoEnUS) + " / " + ntxbPlanViewScaleEquals.DoubleValue.ToString(Interface._cInfoEnUS) + ")";
             _lispString += " )";
 
             SaveSettings();

@@ -4,6 +4,7 @@
  * string it returns is checked. Settings saved by one opening must come back at the next.
  */
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -13,16 +14,24 @@ using Xunit;
 
 namespace SOLLAVO.Tests
 {
-    public class DialogTests
+    public class DialogTests : IDisposable
     {
         static readonly string[] Layers = { "Ground", "Notes" }, Styles = { "Simplex", "Mono" };
 
         readonly Interface m_ce = TestSupport.NewInterface();
         Exception m_failure;
+        readonly CultureInfo m_culture = CultureInfo.CurrentCulture;
 
         public DialogTests()
         {
             m_ce.CE_InitCE();
+            // A user's culture with a decimal comma: the Lisp strings must still carry points.
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+        }
+
+        public void Dispose()
+        {
+            CultureInfo.CurrentCulture = m_culture;
         }
 
         static T Get<T>(object form, string field)
@@ -82,7 +91,7 @@ namespace SOLLAVO.Tests
                 Get<AcNumericFBox>(f, "ntxbProfileHScale").DoubleValue = 1;
                 Get<AcNumericFBox>(f, "ntxbProfileHScaleEquals").DoubleValue = 200;
                 Get<AcNumericFBox>(f, "ntxbProfileVScale").DoubleValue = 1;
-                Get<AcNumericFBox>(f, "ntxbProfileVScaleEquals").DoubleValue = 10;
+                Get<AcNumericFBox>(f, "ntxbProfileVScaleEquals").DoubleValue = 2.5;
                 Get<AcColorComboBox>(f, "cboProfileColor").ColorIndex = 3;
                 Get<ComboBox>(f, "cboProfileLayer").Text = "Notes";
                 Get<TextBox>(f, "txbProfileName").Text = "Road A";
@@ -100,7 +109,7 @@ namespace SOLLAVO.Tests
             });
             string lisp = m_ce.CE_DrawProfileOptions(Layers, Styles, "Ground", "Mono", -1);
             Assert.Null(m_failure);
-            Assert.StartsWith(" (setq dir zalbezoProfileDir) (setq ProfileName \"Road A\") (setq VScale 1 / 10) (setq HScale 1 / 200) (setq m 1) (setq ProfileLayerColor 3 NP 0 255 0) (setq ProfileLayer \"Notes\")", lisp);
+            Assert.StartsWith(" (setq dir zalbezoProfileDir) (setq ProfileName \"Road A\") (setq VScale 1 / 2.5) (setq HScale 1 / 200) (setq m 1) (setq ProfileLayerColor 3 NP 0 255 0) (setq ProfileLayer \"Notes\")", lisp);
             Assert.Contains(" (setq alignAlign \"Right\") 0.5 (setq PTPM ", lisp);
             Assert.Contains(" (setq ProfileNameTextStyle \"Simplex\")", lisp);
         }
@@ -110,14 +119,14 @@ namespace SOLLAVO.Tests
         {
             Accept<frmCrossSectionOptions>(f =>
             {
-                Get<AcNumericFBox>(f, "ntxbSectionHScaleEquals").DoubleValue = 8;
+                Get<AcNumericFBox>(f, "ntxbSectionHScaleEquals").DoubleValue = 2.5;
                 Get<CheckBox>(f, "chkbDrawGrid").Checked = false;
                 Get<RadioButton>(f, "rbtnStaTxAlignLeft").Checked = true;
                 Get<TextBox>(f, "txbStationPrefix").Text = "STA ";
             });
             string lisp = m_ce.CE_DrawSectionOptions(Layers, Styles, "Ground", "Mono", -1);
             Assert.Null(m_failure);
-            Assert.StartsWith("(progn (setq vScale 1 hScaleEquals 8) ", lisp);
+            Assert.StartsWith("(progn (setq vScale 1 hScaleEquals 2.5) ", lisp);
             Assert.Contains("(setq sectionLayer \"STA \")", lisp);
             Assert.Contains("(setq overwriteSections 1) ", lisp);
             Assert.Contains("(setq sectionGrid 0) ", lisp);
@@ -265,14 +274,14 @@ namespace SOLLAVO.Tests
                 Get<RadioButton>(f, "rbtnMeshInsidePolygon").Checked = true;
                 Get<ComboBox>(f, "cboMeshRes").SelectedIndex = 2;
                 Get<ComboBox>(f, "cboUnits").SelectedIndex = 1;
-                Get<NumericTextBox>(f, "ntxbDistToRight").DoubleValue = 30;
+                Get<NumericTextBox>(f, "ntxbDistToRight").DoubleValue = 12.5;
                 TestSupport.WhenShown<frmConfirm>(c => TestSupport.Click(c, "OK"));
             });
             string lisp = m_ce.CE_ImportPolygonMeshFromGEOptions(-1, 0, 1);
             Assert.Null(m_failure);
             Assert.StartsWith("(list ", lisp);
             Assert.Contains(") 2 0.5235987755", lisp);
-            Assert.Contains(" 30 ", lisp);
+            Assert.Contains(" 12.5 ", lisp);
             Assert.EndsWith(" CE_PSUR_POLYGON 0.304800)", lisp);
             Assert.Equal(0, m_ce.CE_SetMeshRotation(0));
         }
