@@ -143,7 +143,7 @@ namespace SOLLAVO
             {
                 lblSendingMessage.Visible = false;
                 MessageBox.Show(this,
-               Functions.GetTranslatedMessage(357, this.Name) + " " + SOLLAVO.Properties.Resources.MAINPRODUCTLNAME + "@mail.example",
+               Functions.GetTranslatedMessage(357, this.Name) + " supportdesk" + SOLLAVO.Properties.Resources.MAINPRODUCTLNAME + "@mail.example",
                Functions.GetTranslatedMessage(331, this.Name),
                MessageBoxButtons.OK,
                MessageBoxIcon.Warning);

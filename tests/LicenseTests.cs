@@ -144,12 +144,18 @@ namespace SOLLAVO.Tests
                 Msg("OK");
                 TestSupport.Click(f, "Send");
                 Named<TextBox>(f, "txbEmail").Text = "user@example.com";
+                // A file gone since it was attached fails the send, which names the support mailbox.
+                Named<ListBox>(f, "lboxAttachments").Items.Add(attachment + ".gone");
+                Msg("OK");
+                TestSupport.Click(f, "Send");
+                Named<ListBox>(f, "lboxAttachments").Items.RemoveAt(1);
                 Msg("OK");
                 TestSupport.Click(f, "Send");
             });
             m_ce.CE_ContactSupport("CadHost 1.0", -1);
 
-            Assert.Equal(new[] { "The e-mail address is not valid.", "Your message was sent. Thank you." }, m_messages);
+            Assert.Equal(new[] { "The e-mail address is not valid.", "The information could not be delivered. Please contact us at supportdeskzalbezo@mail.example",
+                "Your message was sent. Thank you." }, m_messages);
             string sent = Directory.GetDirectories(mail).Except(before).Single();
             Assert.Equal("what the user saw", File.ReadAllText(Path.Combine(sent, "support-report.txt")));
             string body = File.ReadAllText(Path.Combine(sent, "body.txt")).TrimEnd();
