@@ -130,7 +130,7 @@ namespace SOLLAVO
 				smtp.Credentials = new NetworkCredential("support@" + Resources.MAINPRODUCTLNAME + ".example", "<SMTP_PASSWORD>");
 				smtp.Send(message);
 				this.lblSendingError.Visible = false;
-				MessageBox.Show(this, Functions.GetTranslatedMessage(357, "The information was delivered successfully."), Functions.GetTranslatedMessage(358, "Success"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				MessageBox.Show(this, Functions.GetTranslatedMessage(472, "The information was delivered successfully."), Functions.GetTranslatedMessage(358, "Success"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				// The dialog closes only after a successful send.
 				this.Close();
 			}
